@@ -10,6 +10,47 @@ namespace Isolator_2._0
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            text_init();
+            Global1.per = new byte[Global1.dlinna];
+            Global1.k1 = new int[Global1.dlinna / 2];
+            Global1.obr1 = new double[Global1.dlinna / 2];
+            Global1.fin = new double[15360];
+            Global1.fin2 = new double[15360];
+            Global1.inf = new byte[26];
+            Global1.kolotm = new int[2];
+            Global1.zapisi = new string[10000];
+            Global1.cvet = new System.Drawing.Color[]
+            {
+                Properties.Settings.Default.c0,
+                Properties.Settings.Default.c1,
+                Properties.Settings.Default.c2,
+                Properties.Settings.Default.c3,
+                Properties.Settings.Default.c4,
+                Properties.Settings.Default.c5,
+                Properties.Settings.Default.c6,
+                Properties.Settings.Default.c7,
+                Properties.Settings.Default.c8,
+                Properties.Settings.Default.c9,
+                Properties.Settings.Default.c10,
+                Properties.Settings.Default.c11,
+                Properties.Settings.Default.c12,
+                Properties.Settings.Default.c13,
+                Properties.Settings.Default.c14,
+                Properties.Settings.Default.c15,
+                Properties.Settings.Default.c16,
+                Properties.Settings.Default.c17,
+                Properties.Settings.Default.c18,
+                Properties.Settings.Default.c19
+            };
+            Global1.zedGraph = zedGraphControl1;
+            Global1.zedGraph2 = zedGraphControl2;
+            Global1.zedGraph3 = zedGraphControl3;
+            date_form = new date_form();
+        }
+
         /// <summary>
         /// Loads the interface text from two resource files into the shared names fields, then
         /// copies part of it onto this form's controls. Both paths are relative, so they resolve

@@ -1,0 +1,94 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using ZedGraph;
+
+namespace Isolator_2._0
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Checks the newest numericUpDown9.Value records of listView1 and unchecks the rest.
+        /// list() fills the list oldest first, so the newest records are at its end.
+        /// </summary>
+        private void otmet()
+        {
+            for (int i = 0; i < listView1.Items.Count; i++)
+            {
+                listView1.Items[i].Checked = i >= listView1.Items.Count - numericUpDown9.Value;
+            }
+        }
+
+        /// <summary>
+        /// The spectrum of Global1.obr1 into Global1.fin: the mean magnitude of the FFTs of the
+        /// consecutive segments of dlinna/16 samples. Bin i stands for i / (2E-05 * dlinna / 16) Hz.
+        /// </summary>
+        private void math()
+        {
+            int dlseg = Global1.dlinna / 16;
+            int kolseg = Global1.dlinna / 2 / dlseg;
+            double[] seg = new double[dlseg];
+            Array.Clear(Global1.fin, 0, Global1.fin.Length);
+            for (int s = 0; s < kolseg; s++)
+            {
+                Array.Copy(Global1.obr1, s * dlseg, seg, 0, dlseg);
+                alglib.fftr1d(seg, out Global1.sub);
+                for (int i = 0; i < dlseg / 2; i++)
+                {
+                    Global1.fin[i] += Math.Sqrt(Global1.sub[i].x * Global1.sub[i].x + Global1.sub[i].y * Global1.sub[i].y) / kolseg;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Receives record p from the logger as prinyat2 does and draws it with zapis().
+        /// </summary>
+        private void prinyat3(ushort p)
+        {
+            prinyat2(p);
+            zapis();
+        }
+
+        /// <summary>
+        /// Draws the spectrum of a record file (the 15360 doubles that risovanie reads, bins
+        /// 40..399 at 25 Hz) on Global1.zedGraph2 and saves it as a 585x195 JPEG at jpg. jpg is
+        /// left with the separators of this machine, so the report's img tag opens it.
+        /// </summary>
+        private void risovalka(ref string record, ref string jpg)
+        {
+            using (BinaryReader br = new BinaryReader(File.OpenRead(record)))
+            {
+                for (int i = 0; i < 15360; i++)
+                {
+                    Global1.fin2[i] = br.ReadDouble();
+                }
+            }
+            PointPairList list = new PointPairList();
+            for (int i = 40; i < 400; ++i)
+            {
+                list.Add(i * 25, Global1.fin2[i]);
+            }
+            GraphPane pane = Global1.zedGraph2.GraphPane;
+            pane.CurveList.Clear();
+            pane.AddCurve("", list, Color.Blue, SymbolType.None);
+            pane.Title.IsVisible = false;
+            pane.Legend.IsVisible = false;
+            pane.XAxis.Title.Text = names.ms23;
+            pane.YAxis.Title.Text = names.ms93;
+            pane.XAxis.Scale.Min = 1000;
+            pane.XAxis.Scale.Max = 10000;
+            pane.XAxis.MajorGrid.IsVisible = true;
+            pane.YAxis.MajorGrid.IsVisible = true;
+            Global1.zedGraph2.Size = new Size(585, 195);
+            Global1.zedGraph2.AxisChange();
+            jpg = jpg.Replace('\\', Path.DirectorySeparatorChar);
+            using (Bitmap bmp = pane.GetImage(585, 195, 96))
+            using (FileStream fs = new FileStream(jpg, FileMode.Create))
+            {
+                bmp.Save(fs, ImageFormat.Jpeg);
+            }
+        }
+    }
+}
