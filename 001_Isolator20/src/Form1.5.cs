@@ -140,9 +140,9 @@ namespace Isolator_2._0
                             // ArgumentOutOfRangeException.
                             if (radioButton4.Checked == true)
                             {
-                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                                 {
-                                    string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                    string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                     if (s3.LastIndexOf("id") != -1)
                                     {
                                         s3 = s3.Substring(s3.LastIndexOf("id"));
@@ -159,9 +159,9 @@ namespace Isolator_2._0
                             }
                             if (radioButton3.Checked == true)
                             {
-                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                                 {
-                                    string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                    string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                     if (s3.LastIndexOf("shl") != -1)
                                     {
                                         s3 = s3.Substring(s3.LastIndexOf("shl"));
@@ -177,9 +177,9 @@ namespace Isolator_2._0
                         }
                         else
                         {
-                            foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                            foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                             {
-                                string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                 if (s3.LastIndexOf("scl") != -1)
                                 {
                                     s3 = s3.Substring(s3.LastIndexOf("scl"));
@@ -213,7 +213,7 @@ namespace Isolator_2._0
                         }
 
                         pane.YAxis.Scale.IsVisible = true;
-                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                         // The legend text is whatever follows the last "dat" in the path, without
                         // ".lgt". For example "datA_B.lgt" gives xxn "A_B" and legend "A.B".
                         xn7 = xn7.Substring(xn7.LastIndexOf("dat"));
@@ -355,9 +355,9 @@ namespace Isolator_2._0
                         {
                             if (radioButton4.Checked == true)
                             {
-                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                                 {
-                                    string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                    string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                     if (s3.LastIndexOf("id") != -1)
                                     {
                                         s3 = s3.Substring(s3.LastIndexOf("id"));
@@ -371,9 +371,9 @@ namespace Isolator_2._0
                             }
                             if (radioButton3.Checked == true)
                             {
-                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                                foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                                 {
-                                    string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                    string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                     if (s3.LastIndexOf("shl") != -1)
                                     {
                                         s3 = s3.Substring(s3.LastIndexOf("shl"));
@@ -389,9 +389,9 @@ namespace Isolator_2._0
                         }
                         else
                         {
-                            foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
+                            foreach (string s1 in (System.IO.Directory.GetFiles(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data))))
                             {
-                                string s3 = s1.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                                string s3 = s1.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                                 if (s3.LastIndexOf("scl") != -1)
                                 {
                                     s3 = s3.Substring(s3.LastIndexOf("scl"));
@@ -436,7 +436,7 @@ namespace Isolator_2._0
                         // The Y numbers have no unit after scaling and shifting, so the scale is
                         // hidden.
                         pane.YAxis.Scale.IsVisible = false;
-                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\TorraVo\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                         xn7 = xn7.Substring(xn7.LastIndexOf("dat"));
                         xn7 = xn7.Replace("dat", "");
                         xn7 = xn7.Replace(".lgt", "");

@@ -207,13 +207,13 @@ namespace Isolator_2._0
                     }
 
                     //переписывание основной части с перемещением в ней текста
-                    foreach (string d in IO.Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru))
+                    foreach (string d in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru))
                     {
                         // Global1.yach is overwritten on every pass and keeps the last bay folder
                         // after the report is built.
                         Global1.yach = d.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\", "");
 
-                        foreach (string sdir in IO.Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach))//search in folders
+                        foreach (string sdir in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach))//search in folders
                         {
                             string name = sdir.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\", "");
                             // Each subfolder of a bay is one disconnector, described by
@@ -637,11 +637,11 @@ namespace Isolator_2._0
                     }
 
                     //переписывание основной части с перемещением в ней текста
-                    foreach (string d in IO.Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru))
+                    foreach (string d in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru))
                     {
                         Global1.yach = d.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\", "");
 
-                        foreach (string sdir in IO.Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach))//search in folders
+                        foreach (string sdir in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach))//search in folders
                         {
                             // One copy of the stop1..stop2 block is written per subfolder, with
                             // [izol] set to the folder name. No .rinf file is read in this branch.

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
@@ -89,6 +90,76 @@ namespace Isolator_2._0
             {
                 bmp.Save(fs, ImageFormat.Jpeg);
             }
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            block_interf(false);
+            Global1.gorod = comboBox1.SelectedItem.ToString();
+            comboBox3.Items.Clear();
+            comboBox5.Items.Clear();
+            foreach (string podst in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod))
+            {
+                comboBox3.Items.Add(podst.Substring(podst.LastIndexOf(@"\") + 1));
+            }
+        }
+
+        private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            block_interf(false);
+            Global1.podst = comboBox3.SelectedItem.ToString();
+            comboBox5.Items.Clear();
+            foreach (string oru in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst))
+            {
+                comboBox5.Items.Add(oru.Substring(oru.LastIndexOf(@"\") + 1));
+            }
+        }
+
+        /// <summary>
+        /// Picking the ORU opens the base: listView2 gets one row per connection of every cell
+        /// (name, latest date, cell) and comboBox4 the cells. The ORU named ms86 is the storage.
+        /// </summary>
+        private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Global1.oru = comboBox5.SelectedItem.ToString();
+            Global1.sclad = Global1.oru == names.ms86;
+            string put = string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru);
+            listView2.Items.Clear();
+            comboBox4.Items.Clear();
+            listBox4.Items.Clear();
+            foreach (string yach in Directory.GetDirectories(put))
+            {
+                comboBox4.Items.Add(yach.Replace(put + @"\", ""));
+                foreach (string raz in Directory.GetDirectories(yach))
+                {
+                    DateTime posl = DateTime.MinValue;
+                    foreach (string data in Directory.GetDirectories(raz))
+                    {
+                        DateTime d;
+                        if (Directory.GetFiles(data).Length != 0 && DateTime.TryParseExact(data.Replace(raz + @"\", ""), "dd_MM_yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && d > posl)
+                        {
+                            posl = d;
+                        }
+                    }
+                    listView2.Items.Add(new ListViewItem(new string[] { raz.Replace(yach + @"\", ""), posl == DateTime.MinValue ? "" : posl.ToString("dd.MM.yyyy"), yach.Replace(put + @"\", "") }));
+                }
+            }
+            block_interf(true);
+        }
+
+        private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string put = string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, comboBox4.SelectedItem);
+            listBox4.Items.Clear();
+            foreach (string raz in Directory.GetDirectories(put))
+            {
+                listBox4.Items.Add(raz.Replace(put + @"\", ""));
+            }
+        }
+
+        private void listBox4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            funkc2();
         }
     }
 }

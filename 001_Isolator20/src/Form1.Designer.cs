@@ -556,6 +556,7 @@ namespace Isolator_2._0
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(396, 21);
             this.comboBox1.TabIndex = 0;
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
             // comboBox3
             // 
@@ -564,6 +565,7 @@ namespace Isolator_2._0
             this.comboBox3.Name = "comboBox3";
             this.comboBox3.Size = new System.Drawing.Size(396, 21);
             this.comboBox3.TabIndex = 1;
+            this.comboBox3.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
             // 
             // comboBox5
             // 
@@ -572,6 +574,7 @@ namespace Isolator_2._0
             this.comboBox5.Name = "comboBox5";
             this.comboBox5.Size = new System.Drawing.Size(396, 21);
             this.comboBox5.TabIndex = 2;
+            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // button1
             // 
@@ -970,6 +973,7 @@ namespace Isolator_2._0
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.Size = new System.Drawing.Size(230, 21);
             this.comboBox4.TabIndex = 0;
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // listBox4
             // 
@@ -977,6 +981,7 @@ namespace Isolator_2._0
             this.listBox4.Name = "listBox4";
             this.listBox4.Size = new System.Drawing.Size(230, 264);
             this.listBox4.TabIndex = 1;
+            this.listBox4.SelectedIndexChanged += new System.EventHandler(this.listBox4_SelectedIndexChanged);
             // 
             // groupBox30
             // 

@@ -49,6 +49,14 @@ namespace Isolator_2._0
             Global1.zedGraph2 = zedGraphControl2;
             Global1.zedGraph3 = zedGraphControl3;
             date_form = new date_form();
+            if (Directory.Exists(Global1.mesto + @"\LogoBase\baza"))
+            {
+                foreach (string gorod in Directory.GetDirectories(Global1.mesto + @"\LogoBase\baza"))
+                {
+                    comboBox1.Items.Add(gorod.Substring(gorod.LastIndexOf(@"\") + 1));
+                }
+            }
+            block_interf(false);
         }
 
         /// <summary>

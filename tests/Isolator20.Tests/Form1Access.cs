@@ -22,8 +22,17 @@ namespace Isolator20.Tests
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Form1 form = new Form1();
-            form.CreateControl();
+            Handles(form);
             return form;
+        }
+
+        static void Handles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control child in control.Controls)
+            {
+                Handles(child);
+            }
         }
 
         public static T Get<T>(this Form1 form, string field)
@@ -45,29 +54,26 @@ namespace Isolator20.Tests
             }
         }
 
-        /// <summary>Raises a handler as a click of its control does.</summary>
-        public static void Click(this Form1 form, string handler)
+        /// <summary>Clicks a control of the form through the handlers wired to it.</summary>
+        public static void ClickOn(this Form1 form, string control)
         {
-            form.Call(handler, null, EventArgs.Empty);
+            typeof(Control).GetMethod("OnClick", Private).Invoke(form.Get<Control>(control), new object[] { EventArgs.Empty });
         }
 
         /// <summary>
-        /// Runs action and closes every message box it shows, returning the box texts.
+        /// Runs action and answers every modal dialog it opens with answer.
         /// </summary>
-        public static List<string> MessageBoxes(Action action)
+        public static void Dialogs(Action action, Action<Form> answer)
         {
-            List<string> shown = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.Modal)
+                    if (open.Modal && open.Visible)
                     {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", Private);
-                        shown.Add(text != null ? (string)text.GetValue(open) : open.Text);
-                        open.Close();
+                        answer(open);
                     }
                 }
             };
@@ -81,6 +87,20 @@ namespace Isolator20.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Runs action and closes every message box it shows, returning the box texts.
+        /// </summary>
+        public static List<string> MessageBoxes(Action action)
+        {
+            List<string> shown = new List<string>();
+            Dialogs(action, box =>
+            {
+                FieldInfo text = box.GetType().GetField("msgbox_text", Private);
+                shown.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                box.Close();
+            });
             return shown;
         }
     }
