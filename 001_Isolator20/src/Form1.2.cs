@@ -698,7 +698,7 @@ namespace Isolator_2._0
 
 
                     }
-                    dataGridView1.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+                    dataGridView2.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
                     // A cell's position is its element number, so sorting rows would show results
                     // against the wrong headers.
                     foreach (DataGridViewColumn column in dataGridView2.Columns)
