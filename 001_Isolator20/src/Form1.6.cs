@@ -2459,7 +2459,7 @@ namespace Isolator_2._0
                 // before navigation.
                 string URL = "UTF-8";
                 webBrowser1.DocumentText = "";
-                webBrowser1.Document.Encoding = URL;
+                if (webBrowser1.Document != null) webBrowser1.Document.Encoding = URL;
                 // The same name as the file written above, built again from the current short
                 // date. The buttons below are enabled only when that file exists.
                 string grn = "file:///" + Global1.mesto + @"\LogoBase" + @"\Report_" + Global1.podst + "_" + Global1.oru + "_" + DateTime.Now.ToShortDateString() + ".html";

@@ -596,7 +596,7 @@ namespace Isolator_2._0
                                                    Global1.gorod + "_" + Global1.podst + "_" + Global1.oru + ".htm";
                     // The path is handed to the shell, so the report opens in whatever program is
                     // registered for .htm.
-                    System.Diagnostics.Process.Start(nazvanie);
+                    otkryt(nazvanie);
                 }
             }
             else  //иначе протокол по сохранению
@@ -669,7 +669,7 @@ namespace Isolator_2._0
                     //открытие файла протокола в обозревателе
                     string nazvanie = Global1.mesto + @"\LogoBase\protokol_" +
                                                    Global1.gorod + "_" + Global1.podst + "_" + Global1.oru + ".htm";
-                    System.Diagnostics.Process.Start(nazvanie);
+                    otkryt(nazvanie);
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
@@ -117,7 +118,9 @@ namespace Isolator_2._0
 
         /// <summary>
         /// Picking the ORU opens the base: listView2 gets one row per connection of every cell
-        /// (name, latest date, cell) and comboBox4 the cells. The ORU named ms86 is the storage.
+        /// (name, latest date, cell), comboBox4 the cells, and the report's lists checkedListBox1
+        /// (the connections, with their folders in Global1.razedin) and checkedListBox2 (their
+        /// dates). The ORU named ms86 is the storage.
         /// </summary>
         private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -127,14 +130,23 @@ namespace Isolator_2._0
             listView2.Items.Clear();
             comboBox4.Items.Clear();
             listBox4.Items.Clear();
+            checkedListBox1.Items.Clear();
+            checkedListBox2.Items.Clear();
+            List<string> razedin = new List<string>();
             foreach (string yach in Directory.GetDirectories(put))
             {
                 comboBox4.Items.Add(yach.Replace(put + @"\", ""));
                 foreach (string raz in Directory.GetDirectories(yach))
                 {
+                    checkedListBox1.Items.Add(raz.Replace(yach + @"\", ""));
+                    razedin.Add(raz);
                     DateTime posl = DateTime.MinValue;
                     foreach (string data in Directory.GetDirectories(raz))
                     {
+                        if (!checkedListBox2.Items.Contains(data.Replace(raz + @"\", "").Replace("_", ".")))
+                        {
+                            checkedListBox2.Items.Add(data.Replace(raz + @"\", "").Replace("_", "."));
+                        }
                         DateTime d;
                         if (Directory.GetFiles(data).Length != 0 && DateTime.TryParseExact(data.Replace(raz + @"\", ""), "dd_MM_yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && d > posl)
                         {
@@ -144,6 +156,7 @@ namespace Isolator_2._0
                     listView2.Items.Add(new ListViewItem(new string[] { raz.Replace(yach + @"\", ""), posl == DateTime.MinValue ? "" : posl.ToString("dd.MM.yyyy"), yach.Replace(put + @"\", "") }));
                 }
             }
+            Global1.razedin = razedin.ToArray();
             block_interf(true);
         }
 
@@ -160,6 +173,22 @@ namespace Isolator_2._0
         private void listBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
             funkc2();
+        }
+
+        /// <summary>
+        /// Hands a file to the program the desktop opens it with. Mono's shell execute does not
+        /// reach xdg-open for a document, so off Windows the file goes to xdg-open itself.
+        /// </summary>
+        private static void otkryt(string put)
+        {
+            if (Path.DirectorySeparatorChar == '\\')
+            {
+                System.Diagnostics.Process.Start(put);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + put.Replace('\\', '/') + "\"");
+            }
         }
     }
 }

@@ -2614,7 +2614,7 @@ namespace Isolator_2._0
             string putin1 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "/User_Manual_LogoBase.mht";
             if (File.Exists(putin1)) 
             {
-                   System.Diagnostics.Process.Start(putin1);
+                   otkryt(putin1);
             }
 
 
