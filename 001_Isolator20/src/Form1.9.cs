@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.IO.Ports;
 using System.Windows.Forms;
 using ZedGraph;
 
@@ -188,6 +189,77 @@ namespace Isolator_2._0
             else
             {
                 System.Diagnostics.Process.Start("xdg-open", "\"" + put.Replace('\\', '/') + "\"");
+            }
+        }
+
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listBox1.SelectedIndex > -1)
+            {
+                textBox10.Text = listBox1.SelectedItem.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Connects to the logger on the port named in textBox10 and asks it for its records
+        /// ('l': the count, little-endian, then six bytes a record: hour, minute, second, day,
+        /// month, year-2000). listView5 gets a row per record and Global1.dates their six bytes.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Global1.port != null)
+                {
+                    Global1.port.Dispose();
+                }
+                Global1.port = new SerialPort(textBox10.Text, 115200);
+                Global1.port.ReadTimeout = 3000;
+                Global1.port.WriteTimeout = 3000;
+                Global1.port.Open();
+                Global1.port.DiscardInBuffer();
+                Global1.port.Write(new byte[] { 108 }, 0, 1);
+                while (Global1.port.ReadChar() != 'l')
+                {
+                }
+                byte[] kol = new byte[2];
+                for (int n = 0; n < 2; ) n += Global1.port.Read(kol, n, 2 - n);
+                byte[] spisok = new byte[BitConverter.ToUInt16(kol, 0) * 6];
+                for (int n = 0; n < spisok.Length; ) n += Global1.port.Read(spisok, n, spisok.Length - n);
+
+                Global1.dates = new byte[6, spisok.Length / 6];
+                listView5.Items.Clear();
+                for (int i = 0; i < spisok.Length / 6; i++)
+                {
+                    for (int k = 0; k < 6; k++)
+                    {
+                        Global1.dates[k, i] = spisok[i * 6 + k];
+                    }
+                    listView5.Items.Add(new ListViewItem(new string[]
+                    {
+                        string.Format("{0:D2}.{1:D2}.{2}", spisok[i * 6 + 3], spisok[i * 6 + 4], 2000 + spisok[i * 6 + 5]),
+                        string.Format("{0:D2}:{1:D2}:{2:D2}", spisok[i * 6], spisok[i * 6 + 1], spisok[i * 6 + 2]),
+                        (i + 1).ToString()
+                    }));
+                }
+                Global1.podkl = true;
+                groupBox33.Enabled = true;
+                groupBox34.Enabled = true;
+                groupBox36.Enabled = true;
+                groupBox38.Enabled = true;
+                button21.Enabled = true;
+                button22.Enabled = true;
+                button23.Enabled = true;
+                checkBox5.Enabled = true;
+                checkBox8.Enabled = true;
+            }
+            catch (TimeoutException)
+            {
+                MessageBox.Show(names.ms39, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(names.ms39, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }

@@ -682,7 +682,6 @@ namespace Isolator_2._0
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.listBox1);
             this.groupBox2.Location = new System.Drawing.Point(440, 8);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(300, 160);
@@ -690,10 +689,11 @@ namespace Isolator_2._0
             // 
             // listBox1
             // 
-            this.listBox1.Location = new System.Drawing.Point(12, 24);
+            this.listBox1.Location = new System.Drawing.Point(8, 54);
             this.listBox1.Name = "listBox1";
-            this.listBox1.Size = new System.Drawing.Size(276, 124);
-            this.listBox1.TabIndex = 0;
+            this.listBox1.Size = new System.Drawing.Size(284, 82);
+            this.listBox1.TabIndex = 2;
+            this.listBox1.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
             // 
             // groupBox3
             // 
@@ -1646,9 +1646,10 @@ namespace Isolator_2._0
             // 
             this.groupBox35.Controls.Add(this.textBox10);
             this.groupBox35.Controls.Add(this.button2);
+            this.groupBox35.Controls.Add(this.listBox1);
             this.groupBox35.Location = new System.Drawing.Point(8, 8);
             this.groupBox35.Name = "groupBox35";
-            this.groupBox35.Size = new System.Drawing.Size(300, 60);
+            this.groupBox35.Size = new System.Drawing.Size(300, 144);
             this.groupBox35.TabIndex = 0;
             // 
             // button2
@@ -1657,6 +1658,7 @@ namespace Isolator_2._0
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(96, 28);
             this.button2.TabIndex = 1;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // listView5
             // 
@@ -1671,9 +1673,9 @@ namespace Isolator_2._0
             this.listView5.MultiSelect = false;
             this.listView5.UseCompatibleStateImageBehavior = false;
             this.listView5.View = System.Windows.Forms.View.Details;
-            this.listView5.Location = new System.Drawing.Point(8, 76);
+            this.listView5.Location = new System.Drawing.Point(8, 160);
             this.listView5.Name = "listView5";
-            this.listView5.Size = new System.Drawing.Size(300, 850);
+            this.listView5.Size = new System.Drawing.Size(300, 766);
             this.listView5.TabIndex = 1;
             this.listView5.Click += new System.EventHandler(this.listView5_Click);
             // 
@@ -1893,7 +1895,7 @@ namespace Isolator_2._0
             // 
             // columnHeader7
             // 
-            this.columnHeader7.Width = 70;
+            this.columnHeader7.Width = 80;
             // 
             // columnHeader8
             // 
@@ -1901,7 +1903,7 @@ namespace Isolator_2._0
             // 
             // columnHeader9
             // 
-            this.columnHeader9.Width = 70;
+            this.columnHeader9.Width = 50;
             // 
             // columnHeader10
             // 
@@ -2376,6 +2378,7 @@ namespace Isolator_2._0
 
 
                     progressBar1.Value = 0;
+                    Global1.put_izmer = Global1.puttoscach;
 
                     if (p > 5000 && p <= 50000)
                     { MessageBox.Show(names.ms97, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -2489,7 +2492,7 @@ namespace Isolator_2._0
 
                 if (ch1 == Global1.port.ReadChar())
                 {
-                    Global1.port.Read(Global1.per, iSegment * 1024, 1024);
+                    for (int n = 0; n < 1024; ) n += Global1.port.Read(Global1.per, iSegment * 1024 + n, 1024 - n);
                     iSegment++;
 
 
@@ -2503,7 +2506,7 @@ namespace Isolator_2._0
                         {
                             if (ch1 == Global1.port.ReadChar())
                             {
-                                Global1.port.Read(Global1.inf, 0, 26);
+                                for (int n = 0; n < 26; ) n += Global1.port.Read(Global1.inf, n, 26 - n);
                                 v = false;
                             }
                         }
@@ -2603,6 +2606,7 @@ namespace Isolator_2._0
             { sendData[1] = 16; }
 
             Global1.port.Write(sendData, 0, sendData.Length - 1);
+            Global1.scan = checkBox9.Checked;
 
 
         }

@@ -57,6 +57,12 @@ namespace Isolator_2._0
                 }
             }
             block_interf(false);
+            Global1.ports = System.IO.Ports.SerialPort.GetPortNames();
+            listBox1.Items.AddRange(Global1.ports);
+            if (Directory.Exists(Properties.Settings.Default.download_puth))
+            {
+                Global1.put_izmer = Properties.Settings.Default.download_puth;
+            }
         }
 
         /// <summary>
