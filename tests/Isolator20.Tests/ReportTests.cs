@@ -45,12 +45,25 @@ namespace Isolator20.Tests
             return Path.Combine(b.Mesto, "LogoBase", "Report_Sub1_" + oru + "_" + DateTime.Now.ToShortDateString() + ".html");
         }
 
-        [Fact]
-        public void ReportIsWrittenFromTheTemplate()
+        /// <summary>The report's name holds the short date, which has no '/' in ru-RU, as in its home culture.</summary>
+        static void InRussianCulture(Action action)
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ReportIsWrittenFromTheTemplate()
+        {
+            InRussianCulture(() =>
             {
                 using (TestBase b = Base(true))
                 using (Form1 form = b.Open("ORU 110"))
@@ -87,19 +100,13 @@ namespace Isolator20.Tests
                         }
                     }
                 }
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]
         public void StorageReportTakesItsTemplateAndAMissingOneWarns()
         {
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
-            try
+            InRussianCulture(() =>
             {
                 using (TestBase b = Base(true))
                 using (Form1 form = b.Open("Storage"))
@@ -116,11 +123,7 @@ namespace Isolator20.Tests
                     Assert.Equal(new[] { Form1.names.ms56 }, Form1Access.MessageBoxes(() => form.ClickOn("button13")));
                     Assert.False(File.Exists(Report(b, "Storage")));
                 }
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]

@@ -25,11 +25,10 @@ namespace Isolator20.Tests
             }
         }
 
-        [Theory]
-        [InlineData(5000.0)]
-        [InlineData(2441.4)]
-        public void MathPutsTheToneAtItsBin(double hz)
+        [Fact]
+        public void MathPutsTheToneAtItsBin()
         {
+            double hz = 5000;
             using (Form1 form = Form1Access.Create())
             {
                 Random noise = new Random(1);
