@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace Isolator20.Tests
@@ -50,12 +51,18 @@ namespace Isolator20.Tests
         /// <summary>Stops the stand-in without closing its line: it no longer answers.</summary>
         public void Freeze()
         {
-            Process.Start("kill", "-STOP " + process.Id).WaitForExit();
+            kill(process.Id, SIGSTOP);
         }
+
+        const int SIGCONT = 18;
+        const int SIGSTOP = 19;
+
+        [DllImport("libc")]
+        static extern int kill(int pid, int sig);
 
         public void Dispose()
         {
-            Process.Start("kill", "-CONT " + process.Id).WaitForExit();
+            kill(process.Id, SIGCONT);
             process.Kill();
             process.WaitForExit();
             Directory.Delete(Folder, true);
