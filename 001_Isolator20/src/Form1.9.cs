@@ -144,12 +144,13 @@ namespace Isolator_2._0
                     DateTime posl = DateTime.MinValue;
                     foreach (string data in Directory.GetDirectories(raz))
                     {
-                        if (!checkedListBox2.Items.Contains(data.Replace(raz + @"\", "").Replace("_", ".")))
+                        string papka = data.Replace(raz + @"\", "");
+                        if (!checkedListBox2.Items.Contains(papka.Replace("_", ".")))
                         {
-                            checkedListBox2.Items.Add(data.Replace(raz + @"\", "").Replace("_", "."));
+                            checkedListBox2.Items.Add(papka.Replace("_", "."));
                         }
                         DateTime d;
-                        if (Directory.GetFiles(data).Length != 0 && DateTime.TryParseExact(data.Replace(raz + @"\", ""), "dd_MM_yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && d > posl)
+                        if (Directory.GetFiles(data).Length != 0 && DateTime.TryParseExact(papka, "dd_MM_yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) && d > posl)
                         {
                             posl = d;
                         }
