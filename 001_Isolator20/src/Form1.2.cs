@@ -698,7 +698,11 @@ namespace Isolator_2._0
 
 
                     }
-                    dataGridView2.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+                    // Mono throws for the row headers of a grid without rows; an empty grid stays as it is.
+                    if (dataGridView2.RowCount > 0)
+                    {
+                        dataGridView2.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+                    }
                     // A cell's position is its element number, so sorting rows would show results
                     // against the wrong headers.
                     foreach (DataGridViewColumn column in dataGridView2.Columns)

@@ -131,6 +131,10 @@ namespace Isolator_2._0
             listView2.Items.Clear();
             comboBox4.Items.Clear();
             listBox4.Items.Clear();
+            listView1.Items.Clear();
+            richTextBox1.Clear();
+            listBox3.Items.Clear();
+            dataGridView1.Rows.Clear();
             checkedListBox1.Items.Clear();
             checkedListBox2.Items.Clear();
             List<string> razedin = new List<string>();
@@ -166,6 +170,8 @@ namespace Isolator_2._0
         {
             string put = string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, comboBox4.SelectedItem);
             listBox4.Items.Clear();
+            listView1.Items.Clear();
+            richTextBox1.Clear();
             foreach (string raz in Directory.GetDirectories(put))
             {
                 listBox4.Items.Add(raz.Replace(put + @"\", ""));
@@ -174,6 +180,8 @@ namespace Isolator_2._0
 
         private void listBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
+            listView1.Items.Clear();
+            richTextBox1.Clear();
             funkc2();
         }
 

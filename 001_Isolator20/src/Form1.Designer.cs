@@ -1023,6 +1023,10 @@ namespace Isolator_2._0
             this.dataGridView2.AllowUserToDeleteRows = false;
             this.dataGridView2.MultiSelect = false;
             this.dataGridView2.ReadOnly = true;
+            // Rows tall enough for the 18-point grades (Mono draws no text taller than its cell);
+            // the template is set first, as Mono's getter hands out a new one each time.
+            this.dataGridView2.RowTemplate = new System.Windows.Forms.DataGridViewRow();
+            this.dataGridView2.RowTemplate.Height = 36;
             this.dataGridView2.Location = new System.Drawing.Point(8, 20);
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.Size = new System.Drawing.Size(284, 472);

@@ -49,6 +49,7 @@ namespace Isolator20.Tests
                 b.Record("ORU 110", "Cell1", "Conn1", "12_04_2015", "id1", 1, 10);
                 b.Record("ORU 110", "Cell1", "Conn1", "05_03_2014", "id2", 1, -5);
                 b.Record("ORU 110", "Cell1", "Conn1", "01_01_2016", "shl1", 1, 0);
+                b.Connection("ORU 35", "Cell1", "Conn1", 0, 0, 0, 0, 0, 0, 0);
                 using (Form1 form = b.Open("ORU 110"))
                 {
                     Pick(form.Get<ListView>("listView2"), "Conn1");
@@ -66,6 +67,11 @@ namespace Isolator20.Tests
                     Assert.Equal(Color.Black, grid.Rows[5].Cells[1].Style.BackColor);
                     Assert.Equal(Color.White, grid.Rows[4].Cells[0].Style.BackColor);
                     Assert.Equal("B" + Form1.names.ms20 + " 2", grid.Rows[3].HeaderCell.Value);
+
+                    // Another ORU: no dates or scheme of the old connection are left to act on.
+                    form.Get<ComboBox>("comboBox5").SelectedItem = "ORU 35";
+                    Assert.Empty(form.Get<ListBox>("listBox3").Items);
+                    Assert.Equal(0, grid.RowCount);
                 }
             }
         }

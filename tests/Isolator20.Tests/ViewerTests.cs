@@ -77,6 +77,56 @@ namespace Isolator20.Tests
         }
 
         [Fact]
+        public void GradesAreDrawnInTheGrid()
+        {
+            using (TestBase b = Base())
+            using (Form1 form = OpenConnection(b))
+            {
+                DataGridView grid = form.Get<DataGridView>("dataGridView2");
+                grid.ClearSelection();
+                Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+                using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, grid.Size));
+                    int ink = 0;
+                    for (int x = cell.Left + 1; x < cell.Right - 1; x++)
+                        for (int y = cell.Top + 1; y < cell.Bottom - 1; y++)
+                            if (bmp.GetPixel(x, y).GetBrightness() < 0.5) ink++;
+                    // The 18-point "+" of the newest id1 record.
+                    Assert.True(ink > 20, "ink " + ink);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnotherChoiceDropsTheRecordsOfTheOldOne()
+        {
+            using (TestBase b = Base())
+            {
+                b.Connection("ORU 110", "Cell1", "Conn2", 1, 0, 0, 0, 0, 0, 0);
+                b.Record("ORU 110", "Cell1", "Conn2", "01_06_2016", "id1", 3, 20);
+                b.Connection("ORU 35", "Cell1", "Conn1", 0, 0, 0, 0, 0, 0, 0);
+                using (Form1 form = OpenConnection(b))
+                {
+                    ListView list = form.Get<ListView>("listView1");
+                    ClickCell(form, 0, 0);
+                    form.Get<ListBox>("listBox4").SelectedItem = "Conn2";
+                    Assert.Empty(list.Items);
+                    Assert.Equal("", form.Get<RichTextBox>("richTextBox1").Text);
+                    ClickCell(form, 0, 0);
+                    Assert.Equal(new[] { "01.06.2016|+|20|v" }, Rows(list));
+
+                    // No loops at all: the loops view is an empty grid.
+                    form.Get<RadioButton>("radioButton3").Checked = true;
+                    Assert.Equal(0, form.Get<DataGridView>("dataGridView2").RowCount);
+
+                    form.Get<ComboBox>("comboBox5").SelectedItem = "ORU 35";
+                    Assert.Empty(list.Items);
+                }
+            }
+        }
+
+        [Fact]
         public void ClickingAPositionListsItsRecordsAndShowsTheComment()
         {
             using (TestBase b = Base())
@@ -169,6 +219,13 @@ namespace Isolator20.Tests
             PropertyInfo settings = Type.GetType("Isolator_2._0.Properties.Settings, Isolator20").GetProperty("Default", BindingFlags.Public | BindingFlags.Static);
             object defaults = settings.GetValue(null);
             PropertyInfo c1 = defaults.GetType().GetProperty("c1");
+            // A user who never changed a colour: no user.config of this program yet.
+            foreach (string config in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
+                .Where(f => f.Contains(typeof(ViewerTests).Assembly.GetName().Name + "_")))
+            {
+                File.Delete(config);
+            }
+            defaults.GetType().GetMethod("Reload").Invoke(defaults, null);
             object before = c1.GetValue(defaults);
             using (TestBase b = Base())
             using (Form1 form = OpenConnection(b))
@@ -183,6 +240,11 @@ namespace Isolator20.Tests
                 Assert.Equal(Form1.Global1.cvet[1], c1.GetValue(defaults));
                 Assert.Equal(Form1.Global1.cvet[1], list.Items[1].ForeColor);
             }
+            // The next start reads the other settings as they were.
+            object restarted = Activator.CreateInstance(defaults.GetType());
+            Assert.Equal(Color.Red, restarted.GetType().GetProperty("c0").GetValue(restarted));
+            Assert.Equal("x", restarted.GetType().GetProperty("download_puth").GetValue(restarted));
+            Assert.Equal(Form1.Global1.cvet[1], c1.GetValue(restarted));
             c1.SetValue(defaults, before);
             defaults.GetType().GetMethod("Save").Invoke(defaults, null);
         }

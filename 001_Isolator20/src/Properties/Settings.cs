@@ -13,6 +13,22 @@ namespace Isolator_2._0.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Writes every setting. Mono's provider writes a setting that still holds its default
+        /// as an empty value, so off Windows each one is first set to its current value.
+        /// </summary>
+        public override void Save()
+        {
+            if (global::System.IO.Path.DirectorySeparatorChar != '\\')
+            {
+                foreach (global::System.Configuration.SettingsPropertyValue value in PropertyValues)
+                {
+                    value.PropertyValue = value.PropertyValue;
+                }
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("x")]
         public string download_puth
