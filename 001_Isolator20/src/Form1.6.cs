@@ -15,7 +15,7 @@ namespace Isolator_2._0
         /// <summary>
         /// Builds the HTML report for the disconnectors checked in checkedListBox1, or for racks
         /// when Global1.sclad is set, and for the dates checked in checkedListBox2. It writes the
-        /// report under &lt;mesto&gt;\TorraVo and shows it in webBrowser1. Everything goes through
+        /// report under &lt;mesto&gt;\LogoBase and shows it in webBrowser1. Everything goes through
         /// one StreamWriter in a single pass, so the order of the writes is the order of the
         /// document.
         /// </summary>
@@ -97,7 +97,7 @@ namespace Isolator_2._0
                 }
                 tail = tail.Replace("[oru]", tempSTR);
 
-                // Both image folders under TorraVo are deleted with all their contents before
+                // Both image folders under LogoBase are deleted with all their contents before
                 // each run. Directory.Delete throws IOException if a file inside is in use.
                 string allPaths = Global1.mesto + @"\LogoBase\images"; //директория записи файлов
                 if (Directory.Exists(allPaths))
@@ -349,8 +349,8 @@ namespace Isolator_2._0
                     for (int iA = 0; iA < masPic.GetLength(0); iA++)
                     {
                         // Keeps only the newest recording per channel. s1Name is the part of the
-                        // file name between the first and second underscore. Every other row whose
-                        // path contains that text is compared by its date folder, and the older of
+                        // file name between the first and second underscore. Every other row of the
+                        // same connection folder and name is compared by its date folder, and the older of
                         // the two is cleared; rows with equal dates are both kept. A folder named
                         // dd_MM_yyyy is read as the year after the last underscore, the month as
                         // the two characters after the first underscore, and the day as the first
@@ -382,9 +382,10 @@ namespace Isolator_2._0
                             string s1Name = masPic[iA, 0].Substring(masPic[iA, 0].LastIndexOf("\\"));
                             s1Name = s1Name.Substring(s1Name.IndexOf("_") + 1);
                             s1Name = s1Name.Remove(s1Name.IndexOf("_"));
+                            string s1Raz = masPic[iA, 0].Remove(masPic[iA, 0].LastIndexOf(masPic[iA, 2] + "\\"));
                             for (int k = 0; k < masPic.GetLength(0); k++)
                             {
-                                if (masPic[k, 0] != null && masPic[k, 0].IndexOf(s1Name) != -1 && k != iA)
+                                if (masPic[k, 0] != null && masPic[k, 0].StartsWith(s1Raz + masPic[k, 2] + "\\") && masPic[k, 0].Substring(masPic[k, 0].LastIndexOf("\\")).Split('_')[1] == s1Name && k != iA)
                                 {
                                     Yes = 0;
                                     Mon = 0;
@@ -630,11 +631,10 @@ namespace Isolator_2._0
                                 masSH[3] = Global1.raz_shlra;
                                 masSH[4] = Global1.raz_shlrb;
                                 masSH[5] = Global1.raz_shlrc;
+                                // x is the largest of this disconnector's six shunt counts.
+                                x = 0;
                                 for (int l = 0; l < 6; l++)
                                 {
-                                    // In the summary tables x only ever grows. After several
-                                    // disconnectors it holds the largest shunt count of any .rinf
-                                    // read so far, not only the current one's.
                                     if (x < masSH[l])
                                     {
                                         x = masSH[l];
@@ -916,6 +916,7 @@ namespace Isolator_2._0
                                 masSH[3] = Global1.raz_shlra;
                                 masSH[4] = Global1.raz_shlrb;
                                 masSH[5] = Global1.raz_shlrc;
+                                x = 0;
                                 for (int l = 0; l < 6; l++)
                                 {
                                     if (x < masSH[l])
@@ -1751,11 +1752,11 @@ namespace Isolator_2._0
                                                             Global1.data = temp15.Substring(temp15.LastIndexOf("\\")).Replace(@"\", "");
                                                             string path3;
                                                             // Pictures go to
-                                                            // <mesto>\TorraVo\images\<disconnector>\<date
+                                                            // <mesto>\LogoBase\images\<disconnector>\<date
                                                             // folder>\<channel>.jpg. CreateDirectory does
                                                             // nothing if the folder already exists, and a rerun
                                                             // writes to the same names.
-                                                            path3 = string.Format("{0}\\TorraVo\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            path3 = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
                                                             Directory.CreateDirectory(path3);
 
@@ -1905,7 +1906,7 @@ namespace Isolator_2._0
                                                             masSH[3] = Global1.raz_shlra;
                                                             masSH[4] = Global1.raz_shlrb;
                                                             masSH[5] = Global1.raz_shlrc;
-                                                            // Here x is reset, unlike in the summary tables. The
+                                                            // Here x is reset, as in the summary tables. The
                                                             // group size for this picture therefore comes only
                                                             // from the current disconnector's .rinf, or from the
                                                             // values left by the last file read if this one is
@@ -1929,9 +1930,9 @@ namespace Isolator_2._0
 
                                                             // Shunt channels use 3 * x as the side boundary,
                                                             // where x is the largest of this disconnector's six
-                                                            // shunt counts. With x = 4, shl6 is below 12 and
-                                                            // takes the left side name.
-                                                            if (x * 3 > tRazint)
+                                                            // shunt counts. With x = 4, shl1 to shl12 take the
+                                                            // left side name.
+                                                            if (x * 3 >= tRazint)
                                                             {
                                                                 temp13 = Global1.raz_levstor;
                                                             }
@@ -1976,7 +1977,7 @@ namespace Isolator_2._0
                                                             // Shunt pictures go to images_sh instead of images,
                                                             // so an id channel and a shl channel with the same
                                                             // number do not overwrite each other's picture.
-                                                            string path3 = string.Format("{0}\\TorraVo\\images_sh\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            string path3 = string.Format("{0}\\LogoBase\\images_sh\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
                                                             Directory.CreateDirectory(path3);
 
@@ -2266,7 +2267,7 @@ namespace Isolator_2._0
                                                             string temp11 = masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
                                                             Global1.data = temp11.Substring(temp11.LastIndexOf("\\")).Replace("\\", "");
                                                             string path3;
-                                                            path3 = string.Format("{0}\\TorraVo\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            path3 = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
                                                             Directory.CreateDirectory(path3);
 

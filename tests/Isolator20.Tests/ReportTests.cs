@@ -104,6 +104,45 @@ namespace Isolator20.Tests
         }
 
         [Fact]
+        public void SummaryAndAppendixAgreeAndPicturesStayUnderLogoBase()
+        {
+            InRussianCulture(() =>
+            {
+                using (TestBase b = Base(true))
+                {
+                    // Conn3: two loops a phase and side, loop 6 is the last on the left; Conn2: one loop.
+                    b.Connection("ORU 110", "Cell1", "Conn3", 0, 2, 2, 2, 2, 2, 2);
+                    b.Record("ORU 110", "Cell1", "Conn3", "12_04_2015", "id1", 4, 10);
+                    b.Record("ORU 110", "Cell1", "Conn3", "12_04_2015", "shl6", 4, 10);
+                    b.Record("ORU 110", "Cell2", "Conn2", "01_06_2016", "shl2", 2, 20);
+                    using (Form1 form = b.Open("ORU 110"))
+                    {
+                        Check(form.Get<CheckedListBox>("checkedListBox1"), "Conn2", "Conn3");
+                        Check(form.Get<CheckedListBox>("checkedListBox2"), "12.04.2015", "01.06.2016");
+                        form.Get<CheckBox>("checkBox6").Checked = true;
+                        form.ClickOn("button13");
+                    }
+                    string html = File.ReadAllText(Report(b, "ORU 110"));
+                    string[][] rows = Regex.Matches(html, "^((?:<td>[^<]*</td>)+)\\r?$", RegexOptions.Multiline).Cast<Match>()
+                        .Select(m => Regex.Matches(m.Groups[1].Value, "<td>([^<]*)</td>").Cast<Match>().Select(c => c.Groups[1].Value).ToArray())
+                        .Where(r => r[0] == "Conn2" || r[0] == "Conn3").ToArray();
+                    // Summary rows: connection, side, phase, number, date; appendix rows add the grade before the date.
+                    string[] summary = rows.Where(r => r.Length == 5).Select(r => string.Join("|", r)).ToArray();
+                    string[] appendix = rows.Where(r => r.Length == 6).Select(r => string.Join("|", r.Take(4)) + "|" + r[5]).ToArray();
+                    string a = "|Line|" + Form1.names.ms33 + "|" + Form1.names.ms36 + "|";
+                    Assert.Equal(new[] { "Conn2" + a + "01.06.2016", "Conn3" + a + "12.04.2015" }, summary.Where(r => r.Contains(a)).OrderBy(r => r));
+                    Assert.Contains("Conn3|Line|" + Form1.names.ms35 + "|" + Form1.names.ms40 + " 2|12.04.2015", summary);
+                    Assert.Contains("Conn2|Line|" + Form1.names.ms34 + "|" + Form1.names.ms40 + " 1|01.06.2016", summary);
+                    Assert.Empty(summary.Except(appendix));
+
+                    Assert.Equal(4, Directory.GetFiles(Path.Combine(b.Mesto, "LogoBase", "images"), "*.jpg", SearchOption.AllDirectories).Length
+                        + Directory.GetFiles(Path.Combine(b.Mesto, "LogoBase", "images_sh"), "*.jpg", SearchOption.AllDirectories).Length);
+                    Assert.False(Directory.Exists(Path.Combine(b.Mesto, "TorraVo")));
+                }
+            });
+        }
+
+        [Fact]
         public void StorageReportTakesItsTemplateAndAMissingOneWarns()
         {
             InRussianCulture(() =>
