@@ -3,18 +3,12 @@
  * - SerialPort sets and reads the modem lines (DTR, RTS) of the port it opens; a pseudo-terminal
  *   answers those ioctl requests with ENOTTY, so Open() fails. Where the real call fails so, the
  *   four modem-line requests are answered with success (no line set).
- * - On a serial line the bytes written are gone at once, so discarding the output buffer right after
- *   a write (as the program does) loses nothing; a pseudo-terminal keeps them queued until the other
- *   side reads, and would drop the command. On a pseudo-terminal, output is therefore not discarded.
  * Every other call goes through unchanged. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
-#include <string.h>
 #include <sys/ioctl.h>
-#include <termios.h>
-#include <unistd.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -36,20 +30,4 @@ int ioctl(int fd, unsigned long request, ...)
         return 0;
     }
     return result;
-}
-
-int tcflush(int fd, int queue_selector)
-{
-    static int (*real_tcflush)(int, int);
-    char *name = ttyname(fd);
-
-    if (!real_tcflush)
-        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
-    if (name && strncmp(name, "/dev/pts/", 9) == 0) {
-        if (queue_selector == TCOFLUSH)
-            return 0;
-        if (queue_selector == TCIOFLUSH)
-            queue_selector = TCIFLUSH;
-    }
-    return real_tcflush(fd, queue_selector);
 }

@@ -647,7 +647,7 @@ namespace Isolator_2._0
                         for (int x = 0; x < bbb; x++)
                         {
                             dataGridView2.Rows[max - x - 1 + max + max].Cells[0].Style.BackColor = Color.Black;
-                            dataGridView2.InvalidateCell(0, max - x - 1 + max);
+                            dataGridView2.InvalidateCell(0, max - x - 1 + max + max);
                         }
                         //rc
                         int ccc = max - Global1.raz_shlrc;

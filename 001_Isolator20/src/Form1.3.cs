@@ -29,7 +29,7 @@ namespace Isolator_2._0
 				int selected = dataGridView2.SelectedCells.Count;
 				// Positions of the checked rows, with 9999 marking unused entries. They are
 				// captured before the list is cleared so they can be restored when ot is false.
-				int[] check = new int[100];
+				int[] check = new int[listView1.Items.Count];
 				for (int l = 0; l < check.Count(); ++l)
 				{
 					check[l] = 9999;
@@ -54,8 +54,8 @@ namespace Isolator_2._0
 						// 1 gives 1*4+2+1 = 7.
 						Global1. id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
 						listView1.Items.Clear();
-						// Holds 100 records. A slot with more matching files overruns the array.
-						string[,] bufmas = new string[3, 100];
+						// Room for every file under the connection, the most that can match.
+						string[,] bufmas = new string[3, System.IO.Directory.GetFiles(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan), "*", SearchOption.AllDirectories).Length];
 						int tlist = 0;
 						string[] razd = new string[3];
 						foreach (string s in Directory.GetDirectories(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan)))
@@ -126,9 +126,9 @@ namespace Isolator_2._0
 						// Bubble sort by date, ascending. Filled entries are contiguous from index
 						// 0, so skipping pairs with an empty successor leaves the empty tail in
 						// place.
-						for (int t = 0; t < 100; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
-							for (int i = 0; i < 99; ++i)
+							for (int i = 0; i < tlist - 1; ++i)
 							{
 								if (bufmas[0, i + 1] != null && bufmas[0, i + 1] != "")
 								{
@@ -167,7 +167,7 @@ namespace Isolator_2._0
 							}
 						}
 						int t1 = 0;
-						for (int t = 0; t < 99; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
 
 							if (bufmas[0, t] != null && bufmas[0, t] != "")
@@ -179,8 +179,8 @@ namespace Isolator_2._0
 
 								listView1.Items.Add(new ListViewItem(razd));
 								// The colour follows the row's position in the sorted list, not
-								// the record.
-								listView1.Items[t1].ForeColor = Global1.cvet[t1];
+								// the record; the colours repeat down a longer list.
+								listView1.Items[t1].ForeColor = Global1.cvet[t1 % Global1.cvet.Length];
 								// Needed for the grade column to take its own 12 pt font. With it
 								// off, the item ForeColor colours only the first column.
 								listView1.Items[t1].UseItemStyleForSubItems = false;
@@ -202,7 +202,7 @@ namespace Isolator_2._0
 							// Checks are restored by row position, not by record. After re-sorting
 							// or regrading, the same rows are checked, not necessarily the same
 							// records.
-							for (int i = 0; i < listView1.Items.Count; ++i)
+							for (int i = 0; i < checkindex; ++i)
 							{
 								if (check[i] != 9999)
 								{
@@ -219,7 +219,7 @@ namespace Isolator_2._0
 						int colindex = dataGridView2.SelectedCells[0].ColumnIndex;
 						Global1. id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
 						listView1.Items.Clear();
-						string[,] bufmas = new string[3, 100];
+						string[,] bufmas = new string[3, System.IO.Directory.GetFiles(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan), "*", SearchOption.AllDirectories).Length];
 						int tlist = 0;
 						string[] razd = new string[3];
 
@@ -280,9 +280,9 @@ namespace Isolator_2._0
 								}
 							}
 						}
-						for (int t = 0; t < 100; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
-							for (int i = 0; i < 99; ++i)
+							for (int i = 0; i < tlist - 1; ++i)
 							{
 								if (bufmas[0, i + 1] != null && bufmas[0, i + 1] != "")
 								{
@@ -313,7 +313,7 @@ namespace Isolator_2._0
 							}
 						}
 						int t1 = 0;
-						for (int t = 0; t < 99; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
 
 							if (bufmas[0, t] != null && bufmas[0, t] != "")
@@ -324,7 +324,7 @@ namespace Isolator_2._0
 								razd[2] = bufmas[2, t];
 
 								listView1.Items.Add(new ListViewItem(razd));
-								listView1.Items[t1].ForeColor = Global1.cvet[t1];
+								listView1.Items[t1].ForeColor = Global1.cvet[t1 % Global1.cvet.Length];
 								listView1.Items[t1].UseItemStyleForSubItems = false;
 								Font ff;
 								listView1.Items[t1].SubItems[1].Font = ff = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
@@ -340,7 +340,7 @@ namespace Isolator_2._0
 						}
 						if (!ot)
 						{
-							for (int i = 0; i < listView1.Items.Count; ++i)
+							for (int i = 0; i < checkindex; ++i)
 							{
 								if (check[i] != 9999)
 								{
@@ -354,7 +354,7 @@ namespace Isolator_2._0
 			else
 			{
 				int selected = dataGridView2.SelectedCells.Count;
-				int[] check = new int[100];
+				int[] check = new int[listView1.Items.Count];
 				for (int l = 0; l < check.Count(); ++l)
 				{
 					check[l] = 9999;
@@ -387,7 +387,7 @@ namespace Isolator_2._0
 							Global1.id_izol = (colindex) * 2 + rowindex + 6 + 1;
 						}
 						listView1.Items.Clear();
-						string[,] bufmas = new string[3, 100];
+						string[,] bufmas = new string[3, System.IO.Directory.GetFiles(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan), "*", SearchOption.AllDirectories).Length];
 						int tlist = 0;
 						string[] razd = new string[3];
 						foreach (string s in Directory.GetDirectories(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan)))
@@ -445,9 +445,9 @@ namespace Isolator_2._0
 							}
 						}
 
-						for (int t = 0; t < 100; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
-							for (int i = 0; i < 99; ++i)
+							for (int i = 0; i < tlist - 1; ++i)
 							{
 								if (bufmas[0, i + 1] != null && bufmas[0, i + 1] != "")
 								{
@@ -478,7 +478,7 @@ namespace Isolator_2._0
 							}
 						}
 						int t1 = 0;
-						for (int t = 0; t < 99; ++t)
+						for (int t = 0; t < tlist; ++t)
 						{
 
 							if (bufmas[0, t] != null && bufmas[0, t] != "")
@@ -489,7 +489,7 @@ namespace Isolator_2._0
 								razd[2] = bufmas[2, t];
 
 								listView1.Items.Add(new ListViewItem(razd));
-								listView1.Items[t1].ForeColor = Global1.cvet[t1];
+								listView1.Items[t1].ForeColor = Global1.cvet[t1 % Global1.cvet.Length];
 								listView1.Items[t1].UseItemStyleForSubItems = false;
 								Font ff;
 								listView1.Items[t1].SubItems[1].Font = ff = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
@@ -505,7 +505,7 @@ namespace Isolator_2._0
 						}
 						if (!ot)
 						{
-							for (int i = 0; i < listView1.Items.Count; ++i)
+							for (int i = 0; i < checkindex; ++i)
 							{
 								if (check[i] != 9999)
 								{
@@ -716,7 +716,7 @@ namespace Isolator_2._0
 				}
 				if (razdel != "")
 				{
-					string[] buf = new string[100];
+					string[] buf = new string[Directory.GetDirectories(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, razdel)).Length];
 					int tbuf = 0;
 					Global1.raz_nazvan = razdel;
 					foreach (string l in Directory.GetDirectories(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, razdel)))
@@ -731,9 +731,9 @@ namespace Isolator_2._0
 						}
 					}
 					// The same date bubble sort as in list(), here over the dates alone.
-					for (int t = 0; t < 100; ++t)
+					for (int t = 0; t < tbuf; ++t)
 					{
-						for (int i = 0; i < 99; ++i)
+						for (int i = 0; i < tbuf - 1; ++i)
 						{
 							if (buf[i + 1] != null && buf[i + 1] != "")
 							{
@@ -756,7 +756,7 @@ namespace Isolator_2._0
 
 						}
 					}
-					for (int i = 0; i < 99; ++i)
+					for (int i = 0; i < tbuf; ++i)
 					{
 						if (buf[i] != null && buf[i] != "")
 						{

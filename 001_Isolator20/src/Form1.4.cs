@@ -45,9 +45,8 @@ namespace Isolator_2._0
                     if (vibor_raz != "")
                     {
 
-                        // Holds at most 100 dates. A 101st matching folder makes p[ii] throw
-                        // IndexOutOfRangeException.
-                        string[] p = new string[100];
+                        // Room for every date folder of the connection.
+                        string[] p = new string[Directory.GetDirectories(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, vibor_raz)).Length];
                         int ii = 0;
 
                         if (radioButton1.Checked == true)
@@ -86,14 +85,14 @@ namespace Isolator_2._0
                                 }
                             };
                         }
-                        // Bubble sort by real date rather than by text. 100 passes over 99
-                        // neighbouring pairs are enough for up to 100 entries. Entries fill from
+                        // Bubble sort by real date rather than by text. ii passes over the ii - 1
+                        // neighbouring pairs are enough for the ii entries. Entries fill from
                         // index 0 with no gaps, so checking p[jj + 1] for null also covers p[jj].
                         // Example: "05.03.2014" followed by "01.12.2013" gives CompareTo = 1, so
                         // the two swap.
-                        for (int j = 0; j < 100; j++)
+                        for (int j = 0; j < ii; j++)
                         {
-                            for (int jj = 0; jj < 99; jj++)
+                            for (int jj = 0; jj < ii - 1; jj++)
                             {
                                 if (p[jj + 1] != null && p[jj + 1] != "")
                                 {
@@ -120,7 +119,7 @@ namespace Isolator_2._0
                                 }
                             };
                         }
-                        for (int j = 0; j < 99; j++)
+                        for (int j = 0; j < ii; j++)
                         {
                             if (p[j] != null && p[j] != "")
                             {
@@ -461,7 +460,7 @@ namespace Isolator_2._0
                     if (fromdir != dodir)
                     {
                         string[] files3;
-                        // An IOException ends the renaming without a message. Files already
+                        // An IOException ends the renaming with its message. Files already
                         // renamed keep the new date and the rest keep the old one, and the lists
                         // below are still refreshed.
                         try
@@ -480,8 +479,9 @@ namespace Isolator_2._0
                                 File.Move(fil, vremen3);
                             }
                         }
-                        catch (IOException)
+                        catch (IOException ex)
                         {
+                            MessageBox.Show(ex.Message, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
 
                         // funkc1 must run before listView2.Items.Clear below. It reads the
@@ -579,7 +579,7 @@ namespace Isolator_2._0
                 {
                     // Only the exact extensions ".wav" and ".WAV" match. Names are shown without
                     // folder and extension.
-                    if (punkt.Substring(punkt.LastIndexOf(".")) == ".wav" || punkt.Substring(punkt.LastIndexOf(".")) == ".WAV")
+                    if (punkt.EndsWith(".wav") || punkt.EndsWith(".WAV"))
                     {
                         string punkt2 = punkt.Replace(string.Format(@"{0}\", Global1.put_izmer), "");
                         listBox2.Items.Add(punkt2.Remove(punkt2.LastIndexOf(".")));
@@ -597,7 +597,7 @@ namespace Isolator_2._0
                 {
                     bool ob1 = true;
 
-                    if (punkt.Substring(punkt.LastIndexOf(".")) == ".wav" || punkt.Substring(punkt.LastIndexOf(".")) == ".WAV")
+                    if (punkt.EndsWith(".wav") || punkt.EndsWith(".WAV"))
                     {
                         string punkt2 = punkt.Replace(string.Format(@"{0}\", Global1.put_izmer), "");
                         punkt2 = punkt2.Remove(punkt2.LastIndexOf("."));

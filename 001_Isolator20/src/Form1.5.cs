@@ -28,9 +28,9 @@ namespace Isolator_2._0
                 checkBox3.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
                 if (listView1.CheckedItems.Count > 0)
                 {
-                    // One list per item of listView1, in item order, so more than 20 items in the
-                    // list runs past this array and past Global1.cvet.
-                    PointPairList[] g = new PointPairList[20];
+                    // One list per item of listView1, in item order; the colours of Global1.cvet
+                    // repeat down a longer list.
+                    PointPairList[] g = new PointPairList[Math.Max(20, listView1.Items.Count)];
                     g[0] = new PointPairList();
                     g[1] = new PointPairList();
                     g[2] = new PointPairList();
@@ -51,10 +51,14 @@ namespace Isolator_2._0
                     g[17] = new PointPairList();
                     g[18] = new PointPairList();
                     g[19] = new PointPairList();
-                    LineItem[] myCurve = new LineItem[20];
+                    for (int i = 20; i < g.Length; i++)
+                    {
+                        g[i] = new PointPairList();
+                    }
+                    LineItem[] myCurve = new LineItem[g.Length];
 
                     GraphPane pane = Global1.zedGraph.GraphPane;
-                    pane.LineType = LineType.Stack;
+                    pane.LineType = LineType.Normal;
 
                     pane.YAxis.Title.IsVisible = true;
                     pane.Title.IsVisible = false;
@@ -76,7 +80,7 @@ namespace Isolator_2._0
                     pane.YAxis.Title.FontSpec.Size = 10;
                     pane.YAxis.MajorGrid.IsZeroLine = false;
 
-                    pane.LineType = LineType.Stack;
+                    pane.LineType = LineType.Normal;
                     pane.IsFontsScaled = false;
                     pane.XAxis.Scale.Min = 1000;
                     pane.XAxis.Scale.Max = 10000;
@@ -104,9 +108,8 @@ namespace Isolator_2._0
                     pane.CurveList.Clear();
                     ListView.CheckedListViewItemCollection checkedItems = listView1.CheckedItems;
                     // Holds the checked dates with dots turned into underscores, to match the form
-                    // used in file names. More than 40 checked items overflows it. Unused slots
-                    // stay null and never equal a file label.
-                    string[] checkedName = new string[40];
+                    // used in file names, one slot per checked item.
+                    string[] checkedName = new string[checkedItems.Count];
                     Int32 ii = 0;
                     foreach (ListViewItem lvi in checkedItems)
                     {
@@ -127,6 +130,7 @@ namespace Isolator_2._0
                     // position. That keeps each date's colour fixed however the ticks change.
                     foreach (ListViewItem lvi in lvic)
                     {
+                        Global1.naz_izol = null;
                         // The date folder name uses underscores where the list shows dots.
                         Global1.data = lvi.SubItems[0].Text.Replace(".", "_");
 
@@ -150,8 +154,7 @@ namespace Isolator_2._0
                                         if (String.Format("id{0}", Global1.id_izol) == s3)
                                         {
                                             // When several files match, the last one in GetFiles
-                                            // order wins. When none match, naz_izol keeps the path
-                                            // found for the previous item or an earlier call.
+                                            // order wins. When none match, the item gets no curve.
                                             Global1.naz_izol = s1;
                                         }
                                     }
@@ -192,6 +195,11 @@ namespace Isolator_2._0
                             }
                         }
 
+                        if (Global1.naz_izol == null)
+                        {
+                            nn++;
+                            continue;
+                        }
                         string ss1 = Global1.naz_izol;
                         using (BinaryReader br = new BinaryReader(File.OpenRead(ss1)))
                         {
@@ -221,7 +229,7 @@ namespace Isolator_2._0
                         xn7 = xn7.Replace(".lgt", "");
                         string xxn = xn7;
                         xn7 = xn7.Replace("_", ".");
-                        myCurve[nn] = pane.AddCurve(xn7, g[nn], Global1.cvet[nn], SymbolType.Triangle);
+                        myCurve[nn] = pane.AddCurve(xn7, g[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
                         myCurve[nn].IsVisible = false;
                         // The curve is shown only if its file label equals a checked item's text.
                         // The match is on the label cut from the file name, not on the list item
@@ -271,7 +279,7 @@ namespace Isolator_2._0
                     checkBox3.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
 
                     #region нормированные линии на графике
-                    PointPairList[] g2 = new PointPairList[20];
+                    PointPairList[] g2 = new PointPairList[Math.Max(20, listView1.Items.Count)];
                     g2[0] = new PointPairList();
                     g2[1] = new PointPairList();
                     g2[2] = new PointPairList();
@@ -292,11 +300,15 @@ namespace Isolator_2._0
                     g2[17] = new PointPairList();
                     g2[18] = new PointPairList();
                     g2[19] = new PointPairList();
+                    for (int i = 20; i < g2.Length; i++)
+                    {
+                        g2[i] = new PointPairList();
+                    }
 
-                    LineItem[] myCurve2 = new LineItem[20];
+                    LineItem[] myCurve2 = new LineItem[g2.Length];
 
                     GraphPane pane = Global1.zedGraph.GraphPane;
-                    pane.LineType = LineType.Stack;
+                    pane.LineType = LineType.Normal;
                     pane.XAxis.Scale.Min = 1000;
                     pane.XAxis.Scale.Max = 10000;
                     pane.YAxis.Type = AxisType.Linear;
@@ -332,7 +344,7 @@ namespace Isolator_2._0
 
                     pane.CurveList.Clear();
                     ListView.CheckedListViewItemCollection checkedItems = listView1.CheckedItems;
-                    string[] checkedName = new string[40];
+                    string[] checkedName = new string[checkedItems.Count];
                     Int32 ii = 0;
                     foreach (ListViewItem lvi in checkedItems)
                     {
@@ -349,6 +361,7 @@ namespace Isolator_2._0
                     int mm = 0;
                     foreach (ListViewItem lvi in lvic)
                     {
+                        Global1.naz_izol = null;
                         Global1.data = lvi.SubItems[0].Text.Replace(".", "_");
 
                         if (!Global1.sclad)
@@ -404,6 +417,11 @@ namespace Isolator_2._0
                             }
                         }
 
+                        if (Global1.naz_izol == null)
+                        {
+                            nn++;
+                            continue;
+                        }
                         string ss1 = Global1.naz_izol;
                         using (BinaryReader br = new BinaryReader(File.OpenRead(ss1)))
                         {
@@ -442,7 +460,7 @@ namespace Isolator_2._0
                         xn7 = xn7.Replace(".lgt", "");
                         string xxn = xn7;
                         xn7 = xn7.Replace("_", ".");
-                        myCurve2[nn] = pane.AddCurve(xn7, g2[nn], Global1.cvet[nn], SymbolType.Triangle);
+                        myCurve2[nn] = pane.AddCurve(xn7, g2[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
                         myCurve2[nn].IsVisible = false;
                         for (int ii2 = 0; ii2 < checkedName.Length; ii2++)
                         {

@@ -2476,9 +2476,8 @@ namespace Isolator_2._0
                 {
                     MessageBox.Show(names.ms56, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-
-                Cursor = Cursors.Default;
             }
+            Cursor = Cursors.Default;
         }
     }
 }

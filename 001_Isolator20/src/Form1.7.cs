@@ -34,6 +34,7 @@ namespace Isolator_2._0
             // Zero or several checked items clear the box.
             if (listView1.CheckedItems.Count == 1)                                 //определение наличия единственного чекбоксного элемента
             {
+                Global1.naz_izol = null;
                 //формирование имени файла комментария в слунчае существования для него файлового имени.............
                 if (Global1.sclad == false) //если это базовый файл измерений то  .........................................
                 {
@@ -58,8 +59,7 @@ namespace Isolator_2._0
                                 name = name.Remove(name.IndexOf("_")); // имя файла без пути и без расширения
 
                                 // There is no break, so when several files match, the last one
-                                // listed wins. If none match, Global1.naz_izol keeps its earlier
-                                // value and that file is read below.
+                                // listed wins. If none match, the box is cleared.
                                 if ("id" + Global1.id_izol == name)
                                 {
                                     Global1.naz_izol = defectsXmlFile; //если совпадает id то результат в глобал
@@ -123,6 +123,11 @@ namespace Isolator_2._0
                 //конец формирования имени файла комментария...............................................................
 
                 //формирование строки комментария в соответствии c формированным именем файла остается только открыть и считать...//
+                if (Global1.naz_izol == null)
+                {
+                    richTextBox1.Clear();
+                    return;
+                }
                 IO.StreamReader fr = new IO.StreamReader(Global1.naz_izol);
 
                 // Only files longer than 122880 bytes carry a comment. A file of exactly that size
@@ -686,10 +691,10 @@ namespace Isolator_2._0
             // Cancel leaves colours, settings and the graph untouched.
             if (result == DialogResult.OK)
             {
-                // Global1.cvet is indexed by list position. SelectedIndices[0] throws if nothing
-                // is selected. Only positions 0 to 19 are also saved to settings; a later row
-                // changes Global1.cvet alone.
-                Global1.cvet[listView1.SelectedIndices[0]] = dialog.Color;
+                // Global1.cvet is indexed by list position, its colours repeating down a longer
+                // list. SelectedIndices[0] throws if nothing is selected. Only positions 0 to 19
+                // are also saved to settings; a later row changes Global1.cvet alone.
+                Global1.cvet[listView1.SelectedIndices[0] % Global1.cvet.Length] = dialog.Color;
 
                 switch (listView1.SelectedIndices[0])
                 {

@@ -2442,7 +2442,7 @@ namespace Isolator_2._0
 
             string obr = string.Format("{0}\\{1}.wav", Global1.puttoscach, i.ToString("D8"));
             //пишем данные
-            using (BinaryWriter _BinaryWriter = new BinaryWriter(File.OpenWrite(obr)))
+            using (BinaryWriter _BinaryWriter = new BinaryWriter(File.Create(obr)))
             {
 
                 prinyat2(Convert.ToUInt16(i));
@@ -2486,9 +2486,9 @@ namespace Isolator_2._0
             sendData[1] = (byte)((k3 & 0xFF00) >> 8);
             sendData[2] = (byte)(k3 & 0xFF);
 
-            Global1.port.Write(sendData, 0, sendData.Length);
-
             v = true; Global1.port.DiscardInBuffer(); Global1.port.DiscardOutBuffer();
+
+            Global1.port.Write(sendData, 0, sendData.Length);
             while (v)
             {
 
@@ -2783,6 +2783,7 @@ namespace Isolator_2._0
                 Global1.data = listView1.Items[userid1].SubItems[0].Text.Replace(".", "_");
 
                 byte[] date_loc = new byte[122880];
+                Global1.naz_izol = null;
 
                 if (Global1.sclad == false)
                 {
@@ -2847,6 +2848,11 @@ namespace Isolator_2._0
                     }
                 }
                 date_loc = new byte[122880];
+                if (Global1.naz_izol == null)
+                {
+                    MessageBox.Show(names.ms21, names.ms1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
 
                 using (FileStream fstream = new FileStream(Global1.naz_izol, FileMode.Open, FileAccess.Read))

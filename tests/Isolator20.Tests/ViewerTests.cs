@@ -40,6 +40,14 @@ namespace Isolator20.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
 
+        /// <summary>The value a curve is drawn at, after any stacking of the pane.</summary>
+        static double Drawn(GraphPane pane, int curve, int point)
+        {
+            double baseVal, lowVal, hiVal;
+            ValueHandler.GetValues(pane, pane.CurveList[curve], point, out baseVal, out lowVal, out hiVal);
+            return hiVal;
+        }
+
         static string[] Rows(ListView list)
         {
             return list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)) + (i.Checked ? "|v" : "")).ToArray();
@@ -142,6 +150,13 @@ namespace Isolator20.Tests
 
                     list.Items[0].Checked = true;
                     Assert.Equal("", form.Get<RichTextBox>("richTextBox1").Text);
+
+                    // The loops of position 1 have no record of 12.04.2015: neither the insulator's
+                    // comment nor its spectrum stands in for one.
+                    form.Get<RadioButton>("radioButton3").Checked = true;
+                    list.Items[0].Checked = false;
+                    Assert.Equal("", form.Get<RichTextBox>("richTextBox1").Text);
+                    Assert.Empty(form.Get<ZedGraphControl>("zedGraphControl1").GraphPane.CurveList);
                 }
             }
         }
@@ -160,10 +175,12 @@ namespace Isolator20.Tests
                 // Normalised: each curve peaks at 0.9 in its own band, one under another.
                 Assert.Equal(0.9, pane.CurveList[0].Points[(100 - 40)].Y, 6);
                 Assert.Equal(-0.1, pane.CurveList[1].Points[(200 - 40)].Y, 6);
+                Assert.Equal(-0.1, Drawn(pane, 1, 200 - 40), 6);
                 Assert.Equal(-1, pane.YAxis.Scale.Min);
 
                 form.Get<CheckBox>("checkBox2").Checked = true;
                 Assert.Equal(10.0, pane.CurveList[1].Points[(200 - 40)].Y);
+                Assert.Equal(10.0, Drawn(pane, 1, 200 - 40));
                 Assert.Equal(5000.0, pane.CurveList[1].Points[(200 - 40)].X);
                 Assert.Equal(AxisType.Linear, pane.YAxis.Type);
                 form.Get<CheckBox>("checkBox3").Checked = true;
@@ -171,6 +188,41 @@ namespace Isolator20.Tests
 
                 list.Items[1].Checked = false;
                 Assert.Equal(new[] { true, false }, pane.CurveList.Select(c => c.IsVisible));
+            }
+        }
+
+        [Fact]
+        public void AHundredAndOneRecordsAreListedDrawnAndRegraded()
+        {
+            using (TestBase b = Base())
+            {
+                for (int i = 0; i < 99; i++)
+                {
+                    b.Record("ORU 110", "Cell1", "Conn1", new DateTime(2000, 1, 1).AddDays(i).ToString("dd_MM_yyyy"), "id1", 2, 0);
+                }
+                using (Form1 form = OpenConnection(b))
+                {
+                    ClickCell(form, 0, 0);
+                    ListView list = form.Get<ListView>("listView1");
+                    string[] rows = Rows(list);
+                    Assert.Equal(101, rows.Length);
+                    Assert.Equal("01.01.2000|*|0", rows[0]);
+                    Assert.Equal("12.04.2015|+|10|v", rows[100]);
+
+                    // Past the twentieth record the colours repeat.
+                    list.Items[30].Checked = true;
+                    GraphPane pane = form.Get<ZedGraphControl>("zedGraphControl1").GraphPane;
+                    Assert.Equal(101, pane.CurveList.Count);
+                    Assert.True(pane.CurveList[30].IsVisible);
+                    Assert.Equal(Form1.Global1.cvet[10], list.Items[30].ForeColor);
+                    form.Get<CheckBox>("checkBox2").Checked = true;
+                    Assert.Equal(101, pane.CurveList.Count);
+
+                    form.ClickOn("button7");
+                    rows = Rows(list);
+                    Assert.Equal("12.04.2015|-|10|v", rows[100]);
+                    Assert.EndsWith("|v", rows[30]);
+                }
             }
         }
 
@@ -210,6 +262,12 @@ namespace Isolator20.Tests
                 form.Get<RichTextBox>("richTextBox1").Clear();
                 ClickCell(form, 0, 0);
                 Assert.Equal("replace soon", form.Get<RichTextBox>("richTextBox1").Text);
+
+                // In the loops view position 1 has no record of that date: nothing is written.
+                form.Get<RadioButton>("radioButton3").Checked = true;
+                form.Get<RichTextBox>("richTextBox1").Text = "lost";
+                Assert.Equal(new[] { Form1.names.ms21 }, Form1Access.MessageBoxes(() => form.ClickOn("button36")));
+                Assert.Equal(122880 + 12, new FileInfo(b.Baza("ORU 110", "Cell1", "Conn1", "12_04_2015", "x_id1_oc3_temp10_dat12_04_2015.lgt")).Length);
             }
         }
 
