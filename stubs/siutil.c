@@ -6,9 +6,8 @@
  * read and write it. Calls that need a connection fail when there is none: Download with
  * Download_Sequence_Error, the COM-port calls with Com_Port_Error / Error_Closing_ComPort, the USB
  * calls with USB_Debug_Adapter_Error, the calls on the target with Target_State_Failure.
- * Strings handed back are allocated with malloc, as the runtime frees them. */
+ * Strings handed back are the library's own, as the caller only reads them. */
 #include <stdio.h>
-#include <stdlib.h>
 #include <string.h>
 
 enum {
@@ -37,13 +36,6 @@ static unsigned char *code(void)
     return flash;
 }
 
-static char *copy(const char *text)
-{
-    char *out = malloc(strlen(text) + 1);
-    strcpy(out, text);
-    return out;
-}
-
 static int adapter(const char *sn)
 {
     return sn && (sn[0] == '\0' || strcmp(sn, ADAPTER_SN) == 0);
@@ -61,11 +53,11 @@ int Connect(int nComPort, int nDisableDialogBoxes, int nECprotocol, int nBaudRat
     return Success;
 }
 
-int ConnectUSB(char **sSerialNum, int nECprotocol, int nPowerTarget, int nDisableDialogBoxes)
+int ConnectUSB(const char *sSerialNum, int nECprotocol, int nPowerTarget, int nDisableDialogBoxes)
 {
     if (nECprotocol < 0 || nECprotocol > 1)
         return Invalid_Parameter;
-    if (!adapter(*sSerialNum))
+    if (!adapter(sSerialNum))
         return USB_Debug_Adapter_Error;
     connected = 2;
     running = 0;
@@ -78,7 +70,7 @@ int SetJTAGDeviceAndConnect(int nComPort, int nDisableDialogBoxes, unsigned char
     return Connect(nComPort, nDisableDialogBoxes, 0, 0);
 }
 
-int SetJTAGDeviceAndConnectUSB(char **sSerialNum, int nPowerTarget, int nDisableDialogBoxes,
+int SetJTAGDeviceAndConnectUSB(const char *sSerialNum, int nPowerTarget, int nDisableDialogBoxes,
                                unsigned char DevicesBeforeTarget, unsigned char DevicesAfterTarget,
                                short IRBitsBeforeTarget, short IRBitsAfterTarget)
 {
@@ -200,11 +192,11 @@ int FLASHErase(int nComPort, int nDisableDialogBoxes, int nECprotocol)
     return Success;
 }
 
-int FLASHEraseUSB(char **sSerialNum, int nDisableDialogBoxes, int nECprotocol)
+int FLASHEraseUSB(const char *sSerialNum, int nDisableDialogBoxes, int nECprotocol)
 {
     if (nECprotocol < 0 || nECprotocol > 1)
         return Invalid_Parameter;
-    if (connected != 2 || !adapter(*sSerialNum))
+    if (connected != 2 || !adapter(sSerialNum))
         return USB_Debug_Adapter_Error;
     memset(code(), 0xFF, FLASH_SIZE);
     return Success;
@@ -234,9 +226,9 @@ int ISupportBanking(int *nSupportedBanks)
     return Success;
 }
 
-char *GetDLLVersion(void)
+const char *GetDLLVersion(void)
 {
-    return copy(VERSION);
+    return VERSION;
 }
 
 int USBDebugDevices(unsigned int *dwDevices)
@@ -245,17 +237,17 @@ int USBDebugDevices(unsigned int *dwDevices)
     return 1;
 }
 
-int GetUSBDeviceSN(unsigned int dwDeviceNum, char **psSerialNum)
+int GetUSBDeviceSN(unsigned int dwDeviceNum, const char **psSerialNum)
 {
     if (dwDeviceNum != 0)
         return 0;
-    *psSerialNum = copy(ADAPTER_SN);
+    *psSerialNum = ADAPTER_SN;
     return 1;
 }
 
-int GetUSBDLLVersion(char **pVersionString)
+int GetUSBDLLVersion(const char **pVersionString)
 {
-    *pVersionString = copy(VERSION);
+    *pVersionString = VERSION;
     return 1;
 }
 
@@ -264,11 +256,11 @@ int GetUSBFirmwareVersion(void)
     return connected == 2 ? 1 : 0;
 }
 
-int GetDeviceName(char **psDeviceName)
+int GetDeviceName(const char **psDeviceName)
 {
     if (!connected)
         return Target_State_Failure;
-    *psDeviceName = copy(DEVICE_NAME);
+    *psDeviceName = DEVICE_NAME;
     return Success;
 }
 

@@ -27,11 +27,11 @@ namespace SiUtilExample
                 }
             }
 
-            SiUtil.ERROR_CODE result = SiUtil.ConnectUSB(ref serial, SiUtil.ECProtocol.C2_PROTOCOL, 1, 1);
+            SiUtil.ERROR_CODE result = SiUtil.ConnectUSB(serial, SiUtil.ECProtocol.C2_PROTOCOL, 1, 1);
             Console.WriteLine("ConnectUSB {0}: {1}", serial, result);
             if (result != SiUtil.ERROR_CODE.Success) return 1;
 
-            Console.WriteLine("FLASHEraseUSB: {0}", SiUtil.FLASHEraseUSB(ref serial, 1, SiUtil.ECProtocol.C2_PROTOCOL));
+            Console.WriteLine("FLASHEraseUSB: {0}", SiUtil.FLASHEraseUSB(serial, 1, SiUtil.ECProtocol.C2_PROTOCOL));
             string hex = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blink.hex");
             Console.WriteLine("Download {0}: {1}", hex, SiUtil.Download(hex, 1, 1, 0, 0, 0));
 

@@ -182,7 +182,7 @@ namespace SiUtilWrapper
         // return value			: ERROR_CODE.Success if successful, else an unsuccessful code.
         //  
         [DllImport("SiUtil.dll")]
-        public static extern ERROR_CODE ConnectUSB(ref string sSerialNum, ECProtocol nECprotocol,
+        public static extern ERROR_CODE ConnectUSB(string sSerialNum, ECProtocol nECprotocol,
                                                     int nPowerTarget, int nDisableDialogBoxes);
 
 		//////////////////////////////////////////////////////////////////////////
@@ -388,7 +388,7 @@ namespace SiUtilWrapper
         // nECProtocol	: Protocol to use (JTAG/C2)
         // return value :	ERROR_CODE.Success if successful, else an unsuccessful code.
         [DllImport("SiUtil.dll", EntryPoint="FLASHEraseUSB")]
-        public static extern ERROR_CODE FLASHEraseUSB(ref string sSerialNum, int nDisableDialogBoxes, ECProtocol nECprotocol);
+        public static extern ERROR_CODE FLASHEraseUSB(string sSerialNum, int nDisableDialogBoxes, ECProtocol nECprotocol);
 
 		//////////////////////////////////////////////////////////////////////////
 		// SetJTAGDeviceAndConnect
@@ -451,7 +451,7 @@ namespace SiUtilWrapper
         // return value			: ERROR_CODE.Success if successful, else an unsuccessful code.
         //  
         [DllImport("SiUtil.dll", EntryPoint = "SetJTAGDeviceAndConnectUSB")]
-        public static extern ERROR_CODE SetJTAGDeviceAndConnectUSB(ref string sSerialNum, int nPowerTarget, int nDisableDialogBoxes,
+        public static extern ERROR_CODE SetJTAGDeviceAndConnectUSB(string sSerialNum, int nPowerTarget, int nDisableDialogBoxes,
                                                                     byte DevicesBeforeTarget, byte DevicesAfterTarget,
                                                                     Int16 IRBitsBeforeTarget, Int16 IRBitsAfterTarget);
 
@@ -471,8 +471,14 @@ namespace SiUtilWrapper
 		// GetDLLVersion
 		// Gets the version number of the SiUtil.dll
 		// return value : version string for the SiUtil.dll
+		// The string stays the library's: it is copied, not freed.
 		[DllImport("SiUtil.dll", EntryPoint="GetDLLVersion")] 
-		public static extern string GetDLLVersion();
+		private static extern IntPtr DLLVersion();
+
+		public static string GetDLLVersion()
+		{
+			return Marshal.PtrToStringAnsi(DLLVersion());
+		}
 
 
         //////////////////////////////////////////////////////////////////////////
@@ -484,15 +490,38 @@ namespace SiUtilWrapper
         [DllImport("SiUtil.dll", EntryPoint = "USBDebugDevices")]
         public static extern int USBDebugDevices(ref uint dwDevices);
 
+        // A string the library hands back stays the library's: it is copied, not freed. Where
+        // the library hands none back, the caller's string is kept.
+        private static string Text(IntPtr text, string kept)
+        {
+            return text == IntPtr.Zero ? kept : Marshal.PtrToStringAnsi(text);
+        }
+
         // Get the serial number for a given device at the USB
         // return value : 0 on failure, 1 on success
         [DllImport("SiUtil.dll", EntryPoint = "GetUSBDeviceSN")]
-        public static extern int GetUSBDeviceSN(uint dwDeviceNum, ref string psSerialNum);
+        private static extern int GetUSBDeviceSN(uint dwDeviceNum, ref IntPtr psSerialNum);
+
+        public static int GetUSBDeviceSN(uint dwDeviceNum, ref string psSerialNum)
+        {
+            IntPtr text = IntPtr.Zero;
+            int result = GetUSBDeviceSN(dwDeviceNum, ref text);
+            psSerialNum = Text(text, psSerialNum);
+            return result;
+        }
 
         // Get the USB library (SiLibUSB.dll) version number
         // returns 0 on failure, 1 on success
         [DllImport("SiUtil.dll", EntryPoint = "GetUSBDLLVersion")]
-        public static extern int GetUSBDLLVersion(ref string pVersionString);
+        private static extern int GetUSBDLLVersion(ref IntPtr pVersionString);
+
+        public static int GetUSBDLLVersion(ref string pVersionString)
+        {
+            IntPtr text = IntPtr.Zero;
+            int result = GetUSBDLLVersion(ref text);
+            pVersionString = Text(text, pVersionString);
+            return result;
+        }
 
         // returns 0 on failure, 1 on success
         [DllImport("SiUtil.dll", EntryPoint = "GetUSBFirmwareVersion")]
@@ -505,7 +534,15 @@ namespace SiUtilWrapper
 		// psDeviceName		: Pointer to location where the device name should be stored.;
 		// return value  : ERROR_CODE.Success if successful, else an unsuccessful code.
 		[DllImport("SiUtil.dll", EntryPoint = "GetDeviceName")]
-		public static extern int GetDeviceName(ref string psDeviceName);
+		private static extern int GetDeviceName(ref IntPtr psDeviceName);
+
+		public static int GetDeviceName(ref string psDeviceName)
+		{
+			IntPtr text = IntPtr.Zero;
+			int result = GetDeviceName(ref text);
+			psDeviceName = Text(text, psDeviceName);
+			return result;
+		}
 
 		//////////////////////////////////////////////////////////////////////////
 		// GetSAFirmwareVersion
