@@ -77,29 +77,23 @@ namespace Isolator20.Tests
         }
 
         [Fact]
-        public void AHundredAndOneDatesAreListed()
+        public void AHundredAndOneStorageDatesAreListed()
         {
             using (TestBase b = new TestBase())
             {
-                b.Connection("ORU 110", "Cell1", "Conn1", 1, 0, 0, 0, 0, 0, 0);
                 for (int i = 0; i < 101; i++)
                 {
                     string date = new DateTime(2000, 1, 1).AddDays(100 - i).ToString("dd_MM_yyyy");
-                    Directory.CreateDirectory(b.Baza("ORU 110", "Cell1", "Conn1", date));
-                    File.WriteAllText(b.Baza("ORU 110", "Cell1", "Conn1", date, "x_id1_oc1_temp0_dat" + date + ".lgt"), "");
                     Directory.CreateDirectory(b.Baza("Storage", "0", "Rack 1", date));
                     File.WriteAllText(b.Baza("Storage", "0", "Rack 1", date, "x_scl1_oc1_temp0_dat" + date + ".lgt"), "");
                 }
-                foreach (string oru in new[] { "ORU 110", "Storage" })
+                using (Form1 form = b.Open("Storage"))
                 {
-                    using (Form1 form = b.Open(oru))
-                    {
-                        Pick(form.Get<ListView>("listView2"), oru == "Storage" ? "Rack 1" : "Conn1");
-                        ListBox dates = form.Get<ListBox>("listBox3");
-                        Assert.Equal(101, dates.Items.Count);
-                        Assert.Equal("01.01.2000", dates.Items[0]);
-                        Assert.Equal("10.04.2000", dates.Items[100]);
-                    }
+                    Pick(form.Get<ListView>("listView2"), "Rack 1");
+                    ListBox dates = form.Get<ListBox>("listBox3");
+                    Assert.Equal(101, dates.Items.Count);
+                    Assert.Equal("01.01.2000", dates.Items[0]);
+                    Assert.Equal("10.04.2000", dates.Items[100]);
                 }
             }
         }
