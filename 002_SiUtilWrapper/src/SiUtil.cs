@@ -490,11 +490,19 @@ namespace SiUtilWrapper
         [DllImport("SiUtil.dll", EntryPoint = "USBDebugDevices")]
         public static extern int USBDebugDevices(ref uint dwDevices);
 
+        private delegate int StringCall(ref IntPtr text);
+
         // A string the library hands back stays the library's: it is copied, not freed. Where
         // the library hands none back, the caller's string is kept.
-        private static string Text(IntPtr text, string kept)
+        private static int CopyString(StringCall call, ref string kept)
         {
-            return text == IntPtr.Zero ? kept : Marshal.PtrToStringAnsi(text);
+            IntPtr text = IntPtr.Zero;
+            int result = call(ref text);
+            if (text != IntPtr.Zero)
+            {
+                kept = Marshal.PtrToStringAnsi(text);
+            }
+            return result;
         }
 
         // Get the serial number for a given device at the USB
@@ -504,10 +512,7 @@ namespace SiUtilWrapper
 
         public static int GetUSBDeviceSN(uint dwDeviceNum, ref string psSerialNum)
         {
-            IntPtr text = IntPtr.Zero;
-            int result = GetUSBDeviceSN(dwDeviceNum, ref text);
-            psSerialNum = Text(text, psSerialNum);
-            return result;
+            return CopyString((ref IntPtr text) => GetUSBDeviceSN(dwDeviceNum, ref text), ref psSerialNum);
         }
 
         // Get the USB library (SiLibUSB.dll) version number
@@ -517,10 +522,7 @@ namespace SiUtilWrapper
 
         public static int GetUSBDLLVersion(ref string pVersionString)
         {
-            IntPtr text = IntPtr.Zero;
-            int result = GetUSBDLLVersion(ref text);
-            pVersionString = Text(text, pVersionString);
-            return result;
+            return CopyString(GetUSBDLLVersion, ref pVersionString);
         }
 
         // returns 0 on failure, 1 on success
@@ -538,10 +540,7 @@ namespace SiUtilWrapper
 
 		public static int GetDeviceName(ref string psDeviceName)
 		{
-			IntPtr text = IntPtr.Zero;
-			int result = GetDeviceName(ref text);
-			psDeviceName = Text(text, psDeviceName);
-			return result;
+			return CopyString(GetDeviceName, ref psDeviceName);
 		}
 
 		//////////////////////////////////////////////////////////////////////////
