@@ -1,4 +1,4 @@
-/* Stand-in for the native debug-adapter library SiUtil.dll that 002_SiUtilWrapper declares (no
+/* Stand-in for the native debug-adapter library SiUtil.dll that SiUtilWrapper declares (no
  * adapter and no target exist here). It exports the public calls of SiUtil with the signatures the
  * wrapper marshals, and keeps a target of its own: one USB adapter with a serial number (or a COM
  * port), connected or not, running or halted, and a 64 KiB flash code memory that starts erased
