@@ -2058,91 +2058,91 @@ namespace Isolator_2._0
 
                 math();
 
-                GraphPane paneSince54 = Global1.zedGraph3.GraphPane;
-                paneSince54.CurveList.Clear();
+                GraphPane pane = Global1.zedGraph3.GraphPane;
+                pane.CurveList.Clear();
 
-                PointPairList list72 = new PointPairList();
-                double start56, end58;
+                PointPairList points = new PointPairList();
+                double start, end;
                 if (Global1.dlinna == 65536)
                 {
 
-                    start56 = 83;
-                    end58 = 820;
+                    start = 83;
+                    end = 820;
                 }
                 else
                 {
-                    start56 = 41;
-                    end58 = 410;
+                    start = 41;
+                    end = 410;
                 }
-                for (double d = start56; d < end58; d += 1)
+                for (double d = start; d < end; d += 1)
                 {
                     int i = (int)d;
-                    list72.Add(1 / (2E-05 * (Global1.dlinna / 16)) * d, Global1.fin[i]);
+                    points.Add(1 / (2E-05 * (Global1.dlinna / 16)) * d, Global1.fin[i]);
                 }
 
 
-                double max60 = double.MinValue;
-                double nomax57 = 0;
-                for (double d = start56; d < end58; d += 1)
+                double max = double.MinValue;
+                double nomax = 0;
+                for (double d = start; d < end; d += 1)
                 {
                     int i = (int)d;
-                    if (Global1.fin[i] > max60) { max60 = Global1.fin[i]; nomax57 = i; }
+                    if (Global1.fin[i] > max) { max = Global1.fin[i]; nomax = i; }
                 }
 
-                nomax57 = nomax57 * 1 / (2E-05 * (Global1.dlinna / 16));
+                nomax = nomax * 1 / (2E-05 * (Global1.dlinna / 16));
 
-                if (nomax57 > 3000 && nomax57 < 8000)
-                { paneSince54.Chart.Fill = new Fill(Color.White, Color.LightGreen, 90); }
+                if (nomax > 3000 && nomax < 8000)
+                { pane.Chart.Fill = new Fill(Color.White, Color.LightGreen, 90); }
                 else
-                { paneSince54.Chart.Fill = new Fill(Color.White, Color.LightPink, 90); }
+                { pane.Chart.Fill = new Fill(Color.White, Color.LightPink, 90); }
 
 
-                LineItem viewteSince57 = paneSince54.AddCurve("Sinc1", list72, Color.Blue, SymbolType.None);
+                pane.AddCurve("Sinc1", points, Color.Blue, SymbolType.None);
 
-                Global1.zedGraph3.ZoomOutAll(paneSince54);
+                Global1.zedGraph3.ZoomOutAll(pane);
 
-                paneSince54.XAxis.Scale.Min = 1000;
-                paneSince54.XAxis.Scale.Max = 10000;
+                pane.XAxis.Scale.Min = 1000;
+                pane.XAxis.Scale.Max = 10000;
 
-                paneSince54.YAxis.Scale.MaxAuto = true;
+                pane.YAxis.Scale.MaxAuto = true;
 
-                paneSince54.YAxis.Scale.IsVisible = true;
-                paneSince54.YAxis.Type = AxisType.Linear;
+                pane.YAxis.Scale.IsVisible = true;
+                pane.YAxis.Type = AxisType.Linear;
 
-                paneSince54.Title.IsVisible = false;
-                paneSince54.YAxis.Title.Text = names.ms93;
-                paneSince54.XAxis.Title.Text = names.ms23;
+                pane.Title.IsVisible = false;
+                pane.YAxis.Title.Text = names.ms93;
+                pane.XAxis.Title.Text = names.ms23;
 
-                paneSince54.YAxis.Title.IsVisible = true;
-                paneSince54.XAxis.Title.IsVisible = true;
+                pane.YAxis.Title.IsVisible = true;
+                pane.XAxis.Title.IsVisible = true;
 
-                paneSince54.Legend.IsVisible = false;
-                paneSince54.IsFontsScaled = false;
-                paneSince54.XAxis.Scale.Mag = 0;
+                pane.Legend.IsVisible = false;
+                pane.IsFontsScaled = false;
+                pane.XAxis.Scale.Mag = 0;
 
-                paneSince54.YAxis.MajorGrid.Color = Color.Green;
-                paneSince54.XAxis.MajorGrid.Color = Color.Green;
+                pane.YAxis.MajorGrid.Color = Color.Green;
+                pane.XAxis.MajorGrid.Color = Color.Green;
 
-                paneSince54.XAxis.Scale.MinorStepAuto = true;
-                paneSince54.XAxis.Scale.MajorStep = 500;
+                pane.XAxis.Scale.MinorStepAuto = true;
+                pane.XAxis.Scale.MajorStep = 500;
 
-                paneSince54.XAxis.MinorTic.Size = 0;
-                paneSince54.YAxis.MinorTic.Size = 0;
+                pane.XAxis.MinorTic.Size = 0;
+                pane.YAxis.MinorTic.Size = 0;
 
-                paneSince54.XAxis.MajorTic.Size = 2;
-                paneSince54.YAxis.MajorTic.Size = 2;
+                pane.XAxis.MajorTic.Size = 2;
+                pane.YAxis.MajorTic.Size = 2;
 
-                paneSince54.XAxis.MajorGrid.IsVisible = true;
-                paneSince54.YAxis.MajorGrid.IsVisible = true;
+                pane.XAxis.MajorGrid.IsVisible = true;
+                pane.YAxis.MajorGrid.IsVisible = true;
 
-                paneSince54.YAxis.Scale.MaxGrace = 0.00000001;
+                pane.YAxis.Scale.MaxGrace = 0.00000001;
 
-                paneSince54.YAxis.Scale.FontSpec.Size = 10;
-                paneSince54.XAxis.Scale.FontSpec.Size = 10;
-                paneSince54.XAxis.Title.FontSpec.Size = 10;
-                paneSince54.YAxis.Title.FontSpec.Size = 10;
+                pane.YAxis.Scale.FontSpec.Size = 10;
+                pane.XAxis.Scale.FontSpec.Size = 10;
+                pane.XAxis.Title.FontSpec.Size = 10;
+                pane.YAxis.Title.FontSpec.Size = 10;
 
-                paneSince54.YAxis.MajorGrid.IsZeroLine = false;
+                pane.YAxis.MajorGrid.IsZeroLine = false;
 
                 Global1.zedGraph3.AxisChange();
                 Global1.zedGraph3.Invalidate();
@@ -2151,53 +2151,51 @@ namespace Isolator_2._0
             else
             {
 
-                GraphPane paneSince53 = Global1.zedGraph3.GraphPane;
+                GraphPane pane = Global1.zedGraph3.GraphPane;
 
-                paneSince53.CurveList.Clear();
+                pane.CurveList.Clear();
 
-                PointPairList list71 = new PointPairList();
-                LineItem itemTime2;
+                PointPairList points = new PointPairList();
 
                 for (int i = 0; i < Global1.dlinna / 2; i++)
                 {
-                    double d = (double)i;
-                    list71.Add(d / 50.0, Global1.k1[i]);
+                    points.Add(i / 50.0, Global1.k1[i]);
 
                 }
 
-                itemTime2 = paneSince53.AddCurve("Sinc1", list71, Color.Blue, SymbolType.None);
+                pane.AddCurve("Sinc1", points, Color.Blue, SymbolType.None);
 
-                paneSince53.XAxis.Scale.Min = 0;
-                paneSince53.XAxis.Scale.Max = 327;
+                pane.XAxis.Scale.Min = 0;
+                pane.XAxis.Scale.Max = 327;
 
-                paneSince53.YAxis.Scale.Max = 4200;
-                paneSince53.YAxis.Scale.Min = 0;
-                paneSince53.YAxis.Type = AxisType.Linear;
+                pane.YAxis.Scale.Max = 4200;
+                pane.YAxis.Scale.Min = 0;
+                pane.YAxis.Type = AxisType.Linear;
 
-                paneSince53.Title.IsVisible = false;
-                paneSince53.YAxis.Title.IsVisible = false;
-                paneSince53.YAxis.Scale.IsVisible = false;
-                paneSince53.XAxis.Title.IsVisible = true;
-                paneSince53.XAxis.Title.Text = names.ms92;
-                paneSince53.Legend.IsVisible = false;
-                paneSince53.Chart.Fill.Type = FillType.None;
-                paneSince53.Chart.Fill.Color = Color.White;
-                paneSince53.YAxis.Type = AxisType.Linear;
-                paneSince53.IsFontsScaled = false;
-                paneSince53.XAxis.Scale.Mag = 0;
-                paneSince53.XAxis.MajorGrid.IsVisible = true;
-                paneSince53.YAxis.MajorGrid.IsVisible = true;
-                paneSince53.XAxis.Scale.MinorStepAuto = true;
-                paneSince53.XAxis.Scale.MajorStepAuto = true;
-                paneSince53.Legend.FontSpec.Size = 11;
-                paneSince53.XAxis.MajorTic.Size = 2;
-                paneSince53.YAxis.MajorTic.Size = 2;
-                paneSince53.XAxis.MinorTic.Size = 0;
-                paneSince53.YAxis.MinorTic.Size = 0;
-                paneSince53.YAxis.Scale.FontSpec.Size = 10;
-                paneSince53.XAxis.Scale.FontSpec.Size = 10;
-                paneSince53.XAxis.Title.FontSpec.Size = 10;
-                paneSince53.YAxis.Title.FontSpec.Size = 10;
+                pane.Title.IsVisible = false;
+                pane.YAxis.Title.IsVisible = false;
+                pane.YAxis.Scale.IsVisible = false;
+                pane.XAxis.Title.IsVisible = true;
+                pane.XAxis.Title.Text = names.ms92;
+                pane.Legend.IsVisible = false;
+                pane.Chart.Fill.Type = FillType.None;
+                pane.Chart.Fill.Color = Color.White;
+                pane.YAxis.Type = AxisType.Linear;
+                pane.IsFontsScaled = false;
+                pane.XAxis.Scale.Mag = 0;
+                pane.XAxis.MajorGrid.IsVisible = true;
+                pane.YAxis.MajorGrid.IsVisible = true;
+                pane.XAxis.Scale.MinorStepAuto = true;
+                pane.XAxis.Scale.MajorStepAuto = true;
+                pane.Legend.FontSpec.Size = 11;
+                pane.XAxis.MajorTic.Size = 2;
+                pane.YAxis.MajorTic.Size = 2;
+                pane.XAxis.MinorTic.Size = 0;
+                pane.YAxis.MinorTic.Size = 0;
+                pane.YAxis.Scale.FontSpec.Size = 10;
+                pane.XAxis.Scale.FontSpec.Size = 10;
+                pane.XAxis.Title.FontSpec.Size = 10;
+                pane.YAxis.Title.FontSpec.Size = 10;
 
                 Global1.zedGraph3.AxisChange();
                 Global1.zedGraph3.Invalidate();
@@ -2213,27 +2211,25 @@ namespace Isolator_2._0
         private void zedGraph_MouseMove3(object sender,
                       System.Windows.Forms.MouseEventArgs e)
         {
-            System.Drawing.PointF masha = new System.Drawing.PointF(e.X, e.Y);
-            GraphPane pane12 = Global1.zedGraph3.MasterPane.FindChartRect(masha);
+            System.Drawing.PointF point = new System.Drawing.PointF(e.X, e.Y);
+            GraphPane pane = Global1.zedGraph3.MasterPane.FindChartRect(point);
 
-            if (pane12 != null)
+            if (pane != null)
             {
                 // получим координаты данных
-                double x16, y15;
-                pane12.ReverseTransform(masha, out x16, out y15);
+                double x, y;
+                pane.ReverseTransform(point, out x, out y);
 
-                x16 = Math.Round(x16);
+                x = Math.Round(x);
 
                 if (checkBox5.Checked == false)
                 {
-                    y15 = Math.Round(y15, 3);
-                    string mess18 = string.Format("X: {0};  Y: {1}", x16, y15);
-                    label27.Text = mess18;
+                    y = Math.Round(y, 3);
+                    label27.Text = string.Format("X: {0};  Y: {1}", x, y);
                 }
                 else
                 {
-                    string mess18 = string.Format("X: {0}", x16);
-                    label27.Text = mess18;
+                    label27.Text = string.Format("X: {0}", x);
                 }
 
 
@@ -2286,9 +2282,9 @@ namespace Isolator_2._0
             {
                 if (listView5.Items.Count > 0)
                 {
-                    foreach (ListViewItem elm27 in listView5.Items)
+                    foreach (ListViewItem item in listView5.Items)
                     {
-                        elm27.Checked = true;
+                        item.Checked = true;
 
                     }
                 }
@@ -2297,9 +2293,9 @@ namespace Isolator_2._0
             {
                 if (listView5.Items.Count > 0)
                 {
-                    foreach (ListViewItem elm27 in listView5.Items)
+                    foreach (ListViewItem item in listView5.Items)
                     {
-                        elm27.Checked = false;
+                        item.Checked = false;
                     }
                 }
             }
@@ -2313,34 +2309,34 @@ namespace Isolator_2._0
 
                 Global1.kolotm[0] = 0;
                 Global1.kolotm[1] = 0;
-                using (FolderBrowserDialog dlg4 = new FolderBrowserDialog())
+                using (FolderBrowserDialog dlg = new FolderBrowserDialog())
                 {
-                dlg4.ShowNewFolderButton = true;
+                dlg.ShowNewFolderButton = true;
                 if (Properties.Settings.Default.download_puth != "x")
                 {
                     Global1.puttoscach = Properties.Settings.Default.download_puth;
                     if (Directory.Exists(Global1.puttoscach))
-                    { dlg4.SelectedPath = Global1.puttoscach; }
+                    { dlg.SelectedPath = Global1.puttoscach; }
                 }
                 else
-                    dlg4.RootFolder = Environment.SpecialFolder.MyComputer;
-                if (dlg4.ShowDialog() == DialogResult.OK)
+                    dlg.RootFolder = Environment.SpecialFolder.MyComputer;
+                if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    Global1.puttoscach = dlg4.SelectedPath;
+                    Global1.puttoscach = dlg.SelectedPath;
                     Properties.Settings.Default.download_puth = Global1.puttoscach;
                     Properties.Settings.Default.Save();
                     label7.Text = Global1.puttoscach;
 
                     bool zikl = true;
                     char ch1 = 's';
-                    byte[] send4 = new byte[1];
-                    send4[0] = (byte)(115);
+                    byte[] send = new byte[1];
+                    send[0] = (byte)ch1;
                     int p = 0;
                     byte[] k = new byte[2];
 
                     Global1.port.DiscardInBuffer();
                     Global1.port.DiscardOutBuffer();
-                    Global1.port.Write(send4, 0, 1);
+                    Global1.port.Write(send, 0, 1);
                     while (zikl)
                     {
 
@@ -2396,7 +2392,7 @@ namespace Isolator_2._0
                 }
 
             }
-            catch (TimeoutException ms39)
+            catch (TimeoutException)
             {
             Global1.podkl = false;
 
@@ -2414,12 +2410,12 @@ namespace Isolator_2._0
             progressBar1.Value = 0;
             label22.Text = "0/0";
                         listView5.Items.Clear();
-            GraphPane pane31 = Global1.zedGraph3.GraphPane;
-            pane31.CurveList.Clear();
-            pane31.Chart.Fill.Type = FillType.None;
-            pane31.Chart.Fill.Color = Color.White;
-            pane31.YAxis.Title.IsVisible = false;
-            pane31.YAxis.Scale.IsVisible = false;
+            GraphPane pane = Global1.zedGraph3.GraphPane;
+            pane.CurveList.Clear();
+            pane.Chart.Fill.Type = FillType.None;
+            pane.Chart.Fill.Color = Color.White;
+            pane.YAxis.Title.IsVisible = false;
+            pane.YAxis.Scale.IsVisible = false;
             Global1.zedGraph3.AxisChange();
             Global1.zedGraph3.Invalidate();
 
@@ -2428,7 +2424,7 @@ namespace Isolator_2._0
             {
                 Global1.port.Dispose();
                 }
-            catch (IOException ms40)
+            catch (IOException)
             {
                 }
         }
@@ -2442,14 +2438,14 @@ namespace Isolator_2._0
 
             string obr = string.Format("{0}\\{1}.wav", Global1.puttoscach, i.ToString("D8"));
             //пишем данные
-            using (BinaryWriter _BinaryWriter = new BinaryWriter(File.Create(obr)))
+            using (BinaryWriter writer = new BinaryWriter(File.Create(obr)))
             {
 
                 prinyat2(Convert.ToUInt16(i));
                 Application.DoEvents();
 
                 var header = new byte[44];
-                header[0] = (byte)153;
+                header[0] = 153;
                 header[1] = Global1.dates[0, i];
                 header[2] = Global1.dates[1, i];
                 header[3] = Global1.dates[2, i];
@@ -2458,16 +2454,16 @@ namespace Isolator_2._0
                 header[6] = Global1.dates[5, i];
 
                 foreach (byte b in header)
-                    _BinaryWriter.Write(b);
+                    writer.Write(b);
 
 
 
                 // заполнение массива данными
                 foreach (byte b in Global1.per)
-                    _BinaryWriter.Write(b);
+                    writer.Write(b);
 
 
-                _BinaryWriter.Close();
+                writer.Close();
             }
 
             l22_plus();
@@ -2482,9 +2478,8 @@ namespace Isolator_2._0
             var sendData = new byte[3];
 
             sendData[0] = bufferStartFlag;
-            var k3 = p;
-            sendData[1] = (byte)((k3 & 0xFF00) >> 8);
-            sendData[2] = (byte)(k3 & 0xFF);
+            sendData[1] = (byte)((p & 0xFF00) >> 8);
+            sendData[2] = (byte)(p & 0xFF);
 
             v = true; Global1.port.DiscardInBuffer(); Global1.port.DiscardOutBuffer();
 
@@ -2550,8 +2545,8 @@ namespace Isolator_2._0
         {
 
 
-            DialogResult result3 = MessageBox.Show(names.ms91, names.ms1, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-            if (result3 == DialogResult.Yes)
+            DialogResult result = MessageBox.Show(names.ms91, names.ms1, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+            if (result == DialogResult.Yes)
             {
                 var sendData = new byte[1];
                 sendData[0] = 100;
@@ -2619,10 +2614,10 @@ namespace Isolator_2._0
         {
 
 
-            string putin1 = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "/User_Manual_LogoBase.mht";
-            if (File.Exists(putin1)) 
+            string put = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "/User_Manual_LogoBase.mht";
+            if (File.Exists(put)) 
             {
-                   otkryt(putin1);
+                   otkryt(put);
             }
 
 
@@ -2731,7 +2726,7 @@ namespace Isolator_2._0
 
                 }
             }
-            catch (TimeoutException ms40) 
+            catch (TimeoutException) 
             {
                 Global1.podkl = false;
                 groupBox36.Enabled = false;
@@ -2750,12 +2745,12 @@ namespace Isolator_2._0
                 label22.Text = names.label22_f1;
                 listView5.Items.Clear();
 
-                GraphPane pane41 = Global1.zedGraph3.GraphPane;
-                pane41.CurveList.Clear();
-                pane41.Chart.Fill.Type = FillType.None;
-                pane41.Chart.Fill.Color = Color.White;
-                pane41.YAxis.Title.IsVisible = false;
-                pane41.YAxis.Scale.IsVisible = false;
+                GraphPane pane = Global1.zedGraph3.GraphPane;
+                pane.CurveList.Clear();
+                pane.Chart.Fill.Type = FillType.None;
+                pane.Chart.Fill.Color = Color.White;
+                pane.YAxis.Title.IsVisible = false;
+                pane.YAxis.Scale.IsVisible = false;
                 Global1.zedGraph3.AxisChange();
                 Global1.zedGraph3.Invalidate();
                 pictureBox2.Image = Properties.Resources._4;
@@ -2764,7 +2759,7 @@ namespace Isolator_2._0
                 {
                     Global1.port.Dispose();
                 }
-                catch (IOException ms41)
+                catch (IOException)
                 {
                 }
 
@@ -2778,9 +2773,9 @@ namespace Isolator_2._0
 
             if (listView1.CheckedItems.Count > 0)
             {
-                int userid1 = listView1.CheckedItems[listView1.CheckedItems.Count - 1].Index;
+                int index = listView1.CheckedItems[listView1.CheckedItems.Count - 1].Index;
 
-                Global1.data = listView1.Items[userid1].SubItems[0].Text.Replace(".", "_");
+                Global1.data = listView1.Items[index].SubItems[0].Text.Replace(".", "_");
 
                 byte[] date_loc = new byte[122880];
                 Global1.naz_izol = null;
@@ -2791,17 +2786,17 @@ namespace Isolator_2._0
                     {
                         string[] filePaths = Directory.GetFiles(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data);
 
-                        foreach (string filePath2 in filePaths)
+                        foreach (string filePath in filePaths)
                         {
-                            string name18 = filePath2.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
-                            if (name18.LastIndexOf("id") != -1)
+                            string name = filePath.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
+                            if (name.LastIndexOf("id") != -1)
                             {
-                                name18 = name18.Substring(name18.LastIndexOf("id"));
+                                name = name.Substring(name.LastIndexOf("id"));
 
-                                name18 = name18.Remove(name18.IndexOf("_"));
-                                if (("id" + Global1.id_izol) == name18)
+                                name = name.Remove(name.IndexOf("_"));
+                                if (("id" + Global1.id_izol) == name)
                                 {
-                                    Global1.naz_izol = filePath2;
+                                    Global1.naz_izol = filePath;
                                 }
                             }
 
@@ -2814,15 +2809,15 @@ namespace Isolator_2._0
                     {
                         string[] filePaths = Directory.GetFiles(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data);
 
-                        foreach (string filePath3 in filePaths)
+                        foreach (string filePath in filePaths)
                         {
-                            string name19 = filePath3.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
+                            string name = filePath.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
 
-                            if (name19.LastIndexOf("shl") != -1)
+                            if (name.LastIndexOf("shl") != -1)
                             {
-                                name19 = name19.Substring(name19.LastIndexOf("shl"));
-                                name19 = name19.Remove(name19.IndexOf("_"));
-                                if (("shl" + Global1.id_izol) == name19) { Global1.naz_izol = filePath3; }
+                                name = name.Substring(name.LastIndexOf("shl"));
+                                name = name.Remove(name.IndexOf("_"));
+                                if (("shl" + Global1.id_izol) == name) { Global1.naz_izol = filePath; }
                             }
 
 
@@ -2833,15 +2828,15 @@ namespace Isolator_2._0
                 {
                     string[] filePaths = Directory.GetFiles(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data);
 
-                    foreach (string filePath4 in filePaths)
+                    foreach (string filePath in filePaths)
                     {
-                        string name19 = filePath4.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
+                        string name = filePath.Replace(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan + "\\" + Global1.data + "\\", "");
 
-                        if (name19.LastIndexOf("scl") != -1)
+                        if (name.LastIndexOf("scl") != -1)
                         {
-                            name19 = name19.Substring(name19.LastIndexOf("scl"));
-                            name19 = name19.Remove(name19.IndexOf("_"));
-                            if (("scl" + Global1.id_izol) == name19) { Global1.naz_izol = filePath4; }
+                            name = name.Substring(name.LastIndexOf("scl"));
+                            name = name.Remove(name.IndexOf("_"));
+                            if (("scl" + Global1.id_izol) == name) { Global1.naz_izol = filePath; }
                         }
 
 
