@@ -200,8 +200,7 @@ namespace Isolator_2._0
                             nn++;
                             continue;
                         }
-                        string ss1 = Global1.naz_izol;
-                        using (BinaryReader br = new BinaryReader(File.OpenRead(ss1)))
+                        using (BinaryReader br = new BinaryReader(File.OpenRead(Global1.naz_izol)))
                         {
                             // A spectrum file is read as 15360 doubles, which is 122880 bytes. A
                             // shorter file throws EndOfStreamException. fin2 must hold at least
@@ -221,15 +220,15 @@ namespace Isolator_2._0
                         }
 
                         pane.YAxis.Scale.IsVisible = true;
-                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                        string legend = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
                         // The legend text is whatever follows the last "dat" in the path, without
                         // ".lgt". For example "datA_B.lgt" gives xxn "A_B" and legend "A.B".
-                        xn7 = xn7.Substring(xn7.LastIndexOf("dat"));
-                        xn7 = xn7.Replace("dat", "");
-                        xn7 = xn7.Replace(".lgt", "");
-                        string xxn = xn7;
-                        xn7 = xn7.Replace("_", ".");
-                        myCurve[nn] = pane.AddCurve(xn7, g[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
+                        legend = legend.Substring(legend.LastIndexOf("dat"));
+                        legend = legend.Replace("dat", "");
+                        legend = legend.Replace(".lgt", "");
+                        string xxn = legend;
+                        legend = legend.Replace("_", ".");
+                        myCurve[nn] = pane.AddCurve(legend, g[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
                         myCurve[nn].IsVisible = false;
                         // The curve is shown only if its file label equals a checked item's text.
                         // The match is on the label cut from the file name, not on the list item
@@ -422,8 +421,7 @@ namespace Isolator_2._0
                             nn++;
                             continue;
                         }
-                        string ss1 = Global1.naz_izol;
-                        using (BinaryReader br = new BinaryReader(File.OpenRead(ss1)))
+                        using (BinaryReader br = new BinaryReader(File.OpenRead(Global1.naz_izol)))
                         {
                             for (int i = 0; i < 15360; i++)
                             {
@@ -454,13 +452,13 @@ namespace Isolator_2._0
                         // The Y numbers have no unit after scaling and shifting, so the scale is
                         // hidden.
                         pane.YAxis.Scale.IsVisible = false;
-                        string xn7 = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
-                        xn7 = xn7.Substring(xn7.LastIndexOf("dat"));
-                        xn7 = xn7.Replace("dat", "");
-                        xn7 = xn7.Replace(".lgt", "");
-                        string xxn = xn7;
-                        xn7 = xn7.Replace("_", ".");
-                        myCurve2[nn] = pane.AddCurve(xn7, g2[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
+                        string legend = Global1.naz_izol.Replace(String.Format("{0}\\LogoBase\\baza\\{1}\\{2}\\{3}\\{4}\\{5}\\{6}\\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan, Global1.data), "");
+                        legend = legend.Substring(legend.LastIndexOf("dat"));
+                        legend = legend.Replace("dat", "");
+                        legend = legend.Replace(".lgt", "");
+                        string xxn = legend;
+                        legend = legend.Replace("_", ".");
+                        myCurve2[nn] = pane.AddCurve(legend, g2[nn], Global1.cvet[nn % Global1.cvet.Length], SymbolType.Triangle);
                         myCurve2[nn].IsVisible = false;
                         for (int ii2 = 0; ii2 < checkedName.Length; ii2++)
                         {
