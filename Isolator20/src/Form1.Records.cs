@@ -52,7 +52,7 @@ namespace Isolator_2._0
 						int colindex = dataGridView2.SelectedCells[0].ColumnIndex;
 						// Slots are numbered column by column from 1. With 4 rows, row 2 of column
 						// 1 gives 1*4+2+1 = 7.
-						Global1. id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
+						Global1.id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
 						listView1.Items.Clear();
 						// Room for every file under the connection, the most that can match.
 						string[,] bufmas = new string[3, System.IO.Directory.GetFiles(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan), "*", SearchOption.AllDirectories).Length];
@@ -184,9 +184,7 @@ namespace Isolator_2._0
 								// Needed for the grade column to take its own 12 pt font. With it
 								// off, the item ForeColor colours only the first column.
 								listView1.Items[t1].UseItemStyleForSubItems = false;
-								Font ff;
-								listView1.Items[t1].SubItems[1].Font = ff = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
-								Font f2 = ff;
+								listView1.Items[t1].SubItems[1].Font = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
 								++t1;
 							}
 						}
@@ -217,7 +215,7 @@ namespace Isolator_2._0
 					{
 						int rowindex = dataGridView2.SelectedCells[0].RowIndex;
 						int colindex = dataGridView2.SelectedCells[0].ColumnIndex;
-						Global1. id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
+						Global1.id_izol = colindex * dataGridView2.RowCount + rowindex + 1;
 						listView1.Items.Clear();
 						string[,] bufmas = new string[3, System.IO.Directory.GetFiles(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\{5}", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach, Global1.raz_nazvan), "*", SearchOption.AllDirectories).Length];
 						int tlist = 0;
@@ -326,9 +324,7 @@ namespace Isolator_2._0
 								listView1.Items.Add(new ListViewItem(razd));
 								listView1.Items[t1].ForeColor = Global1.cvet[t1 % Global1.cvet.Length];
 								listView1.Items[t1].UseItemStyleForSubItems = false;
-								Font ff;
-								listView1.Items[t1].SubItems[1].Font = ff = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
-								Font f2 = ff;
+								listView1.Items[t1].SubItems[1].Font = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
 								++t1;
 							}
 						}
@@ -491,9 +487,7 @@ namespace Isolator_2._0
 								listView1.Items.Add(new ListViewItem(razd));
 								listView1.Items[t1].ForeColor = Global1.cvet[t1 % Global1.cvet.Length];
 								listView1.Items[t1].UseItemStyleForSubItems = false;
-								Font ff;
-								listView1.Items[t1].SubItems[1].Font = ff = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
-								Font f2 = ff;
+								listView1.Items[t1].SubItems[1].Font = new Font(listView1.Items[t1].SubItems[1].Font.FontFamily, 12f);
 								++t1;
 							}
 						}
@@ -531,11 +525,6 @@ namespace Isolator_2._0
 				{
 					if (dataGridView2.SelectedCells[0].Style.BackColor != Color.Black)
 					{
-						int index = 0;
-						if (listView1.CheckedItems.Count == 1)
-						{
-							index = listView1.CheckedIndices[0];
-						}
 						// The grade lives in the "_ocN" part of the file name, which list() reads
 						// back. Replace swaps every copy of the old four-character token in the
 						// name.
@@ -587,11 +576,6 @@ namespace Isolator_2._0
 				{
 					if (dataGridView2.SelectedCells[0].Style.BackColor != Color.Black)
 					{
-						int index = 0;
-						if (listView1.CheckedItems.Count == 1)
-						{
-							index = listView1.CheckedIndices[0];
-						}
 						string bstr = Global1.naz_izol2;
 						bstr = bstr.Substring(bstr.LastIndexOf(@"\"));
 						string bstr1 = bstr.Substring(bstr.LastIndexOf("_oc"));
@@ -639,11 +623,6 @@ namespace Isolator_2._0
 
 					if (dataGridView2.SelectedCells[0].Style.BackColor != Color.Black)
 					{
-						int index = 0;
-						if (listView1.CheckedItems.Count == 1)
-						{
-							index = listView1.CheckedIndices[0];
-						}
 						string bstr = Global1.naz_izol2;
 						bstr = bstr.Substring(bstr.LastIndexOf(@"\"));
 						string bstr1 = bstr.Substring(bstr.LastIndexOf("_oc"));
