@@ -100,21 +100,21 @@ namespace Isolator_2._0
                                     // name must have the dd.MM.yyyy shape after "_" is turned into
                                     // ".". Another shape throws from Substring, Convert.ToInt16 or
                                     // the DateTime constructor.
-                                    int d11 = Convert.ToInt16(p[jj].Substring(0, 2));
-                                    int d22 = Convert.ToInt16(p[jj].Substring(3, 2));
-                                    int d33 = Convert.ToInt16(p[jj].Substring(6, 4));
-                                    DateTime dd1 = new DateTime(d33, d22, d11);
+                                    int day1 = Convert.ToInt16(p[jj].Substring(0, 2));
+                                    int mon1 = Convert.ToInt16(p[jj].Substring(3, 2));
+                                    int year1 = Convert.ToInt16(p[jj].Substring(6, 4));
+                                    DateTime dt1 = new DateTime(year1, mon1, day1);
 
-                                    int dd44 = Convert.ToInt16(p[jj + 1].Substring(0, 2));
-                                    int dd55 = Convert.ToInt16(p[jj + 1].Substring(3, 2));
-                                    int dd66 = Convert.ToInt16(p[jj + 1].Substring(6, 4));
-                                    DateTime dd2 = new DateTime(dd66, dd55, dd44);
-                                    int d77 = dd1.CompareTo(dd2);
+                                    int day2 = Convert.ToInt16(p[jj + 1].Substring(0, 2));
+                                    int mon2 = Convert.ToInt16(p[jj + 1].Substring(3, 2));
+                                    int year2 = Convert.ToInt16(p[jj + 1].Substring(6, 4));
+                                    DateTime dt2 = new DateTime(year2, mon2, day2);
+                                    int com = dt1.CompareTo(dt2);
 
-                                    if (d77 == 1)
+                                    if (com == 1)
                                     {
-                                        p[jj] = dd2.ToString("dd.MM.yyyy");
-                                        p[jj + 1] = dd1.ToString("dd.MM.yyyy");
+                                        p[jj] = dt2.ToString("dd.MM.yyyy");
+                                        p[jj + 1] = dt1.ToString("dd.MM.yyyy");
                                     }
                                 }
                             };
@@ -444,8 +444,8 @@ namespace Isolator_2._0
                 // With no date selected, SelectedItem is null and the catch below shows the
                 // warning.
                 Global1.data = listBox3.SelectedItem.ToString().Replace(".", "_");
-                DialogResult result1 = this.date_form.ShowDialog();
-                if (result1 != DialogResult.Cancel)
+                DialogResult result = this.date_form.ShowDialog();
+                if (result != DialogResult.Cancel)
                 {
                     // Colons, dots and spaces become "_" to match the folder naming, so
                     // "06.03.2014" becomes "06_03_2014".
@@ -459,7 +459,7 @@ namespace Isolator_2._0
                     // A rename onto the same path is skipped.
                     if (fromdir != dodir)
                     {
-                        string[] files3;
+                        string[] files;
                         // An IOException ends the renaming with its message. Files already
                         // renamed keep the new date and the rest keep the old one, and the lists
                         // below are still refreshed.
@@ -467,16 +467,16 @@ namespace Isolator_2._0
                         {
                             Directory.Move(fromdir, dodir);
 
-                            files3 = Directory.GetFiles(dodir);
+                            files = Directory.GetFiles(dodir);
 
-                            foreach (string fil in files3)
+                            foreach (string fil in files)
                             {
                                 // Everything from the last "dat" onward is replaced, so each file
                                 // name must contain "dat". Example: "..._dat05_03_2014.lgt" with
                                 // newdata "06_03_2014" becomes "..._dat06_03_2014.lgt".
-                                string vremen2 = fil.Substring(fil.LastIndexOf("dat"));
-                                string vremen3 = fil.Replace(vremen2, string.Format("dat{0}.lgt", Global1.newdata));
-                                File.Move(fil, vremen3);
+                                string datePart = fil.Substring(fil.LastIndexOf("dat"));
+                                string newName = fil.Replace(datePart, string.Format("dat{0}.lgt", Global1.newdata));
+                                File.Move(fil, newName);
                             }
                         }
                         catch (IOException ex)
@@ -497,7 +497,7 @@ namespace Isolator_2._0
                         {
                             // 1600-01-01 lies below any real date, so the first parsed date always
                             // replaces it.
-                            DateTime d4 = new DateTime(1600,1,1).Date;
+                            DateTime latest = new DateTime(1600,1,1).Date;
                             masrol[0] = punkt.Replace(string.Format(@"{0}\LogoBase\baza\{1}\{2}\{3}\{4}\", Global1.mesto, Global1.gorod, Global1.podst, Global1.oru, Global1.yach), "");
                             masrol[1] = "";
                             masrol[2] = Global1.yach;
@@ -509,23 +509,23 @@ namespace Isolator_2._0
                                         // folder: the text after its last "dat" without ".lgt".
                                         // For example, "05_03_2014" is read by fixed position as
                                         // day 5, month 3, year 2014.
-                                        string File1 = Directory.GetFiles(punkt2)[0].Substring(Directory.GetFiles(punkt2)[0].LastIndexOf(@"\"));
-                                        File1 = File1.Substring(File1.LastIndexOf("dat"));
-                                        File1 = File1.Replace(".lgt", "");
-                                        File1 = File1.Replace("dat", "");
+                                        string fileDate = Directory.GetFiles(punkt2)[0].Substring(Directory.GetFiles(punkt2)[0].LastIndexOf(@"\"));
+                                        fileDate = fileDate.Substring(fileDate.LastIndexOf("dat"));
+                                        fileDate = fileDate.Replace(".lgt", "");
+                                        fileDate = fileDate.Replace("dat", "");
 
-                                        int d11 = Convert.ToInt16(File1.Substring(0, 2));
-                                        int d22 = Convert.ToInt16(File1.Substring(3, 2));
-                                        int d33 = Convert.ToInt16(File1.Substring(6, 4));
-                                        DateTime d1 = new DateTime(d33, d22, d11).Date;
+                                        int day = Convert.ToInt16(fileDate.Substring(0, 2));
+                                        int month = Convert.ToInt16(fileDate.Substring(3, 2));
+                                        int year = Convert.ToInt16(fileDate.Substring(6, 4));
+                                        DateTime date = new DateTime(year, month, day).Date;
 
-                                        int d44 = d1.CompareTo(d4);
-                                        if (d44 == 1)
+                                        int com = date.CompareTo(latest);
+                                        if (com == 1)
                                         {
-                                            d4 = d1;
+                                            latest = date;
                                         }
 
-                                        masrol[1] = d4.ToString("dd.MM.yyyy");
+                                        masrol[1] = latest.ToString("dd.MM.yyyy");
                                     }
                                     else masrol[1] = "";
                             }
