@@ -42,12 +42,12 @@ namespace Isolator_2._0
                     // would run after the id search and its match would win.
                     if (radioButton4.Checked)  //если выбрали импульсные шлейфы
                     {
-                        foreach (string defectsXmlFile in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех импульсных файлов
+                        foreach (string file in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех импульсных файлов
                         {
 
                             // Stripping the folder prefix leaves the bare file name with its
                             // extension.
-                            String name = defectsXmlFile.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
+                            String name = file.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
 
                             if (name.LastIndexOf("id") != -1)
                             {
@@ -62,7 +62,7 @@ namespace Isolator_2._0
                                 // listed wins. If none match, the box is cleared.
                                 if ("id" + Global1.id_izol == name)
                                 {
-                                    Global1.naz_izol = defectsXmlFile; //если совпадает id то результат в глобал
+                                    Global1.naz_izol = file; //если совпадает id то результат в глобал
 
                                 }
                             }
@@ -72,10 +72,10 @@ namespace Isolator_2._0
 
                     if (radioButton3.Checked) //если выбрали шлейфы напряжения
                     {
-                        foreach (string defectsXmlFile in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех файлов шлейфа напряжения
+                        foreach (string file in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех файлов шлейфа напряжения
                         {
 
-                            String name = defectsXmlFile.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
+                            String name = file.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
 
                             if (name.LastIndexOf("shl") != -1)
                             {
@@ -85,7 +85,7 @@ namespace Isolator_2._0
 
                                 if ("shl" + Global1.id_izol == name)
                                 {
-                                    Global1.naz_izol = defectsXmlFile; //если совпадает id то результат в глобал
+                                    Global1.naz_izol = file; //если совпадает id то результат в глобал
 
                                 }
 
@@ -98,10 +98,10 @@ namespace Isolator_2._0
                 else //если это сохраненный файл .........................................
                 {
                     // Saved files are matched by the "scl" prefix whatever the radio buttons show.
-                    foreach (string defectsXmlFile in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех файлов в сохранении
+                    foreach (string file in IO.Directory.GetFiles(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_"))) //поиск всех файлов в сохранении
                     {
 
-                        String name = defectsXmlFile.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
+                        String name = file.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\" + Global1.raz_nazvan + @"\" + listView1.CheckedItems[listView1.CheckedItems.Count - 1].SubItems[0].Text.Replace(".", "_") + @"\", ""); // полное имя с именем обор без расширения
 
                         if (name.LastIndexOf("scl") != -1)
                         {
@@ -111,7 +111,7 @@ namespace Isolator_2._0
 
                             if ("scl" + Global1.id_izol == name)
                             {
-                                Global1.naz_izol = defectsXmlFile; //если совпадает id то результат в глобал
+                                Global1.naz_izol = file; //если совпадает id то результат в глобал
 
                             }
 
@@ -186,12 +186,12 @@ namespace Isolator_2._0
                     // its line with no indentation or trailing spaces. The marker lines themselves
                     // are never copied, and nothing after stop3 is copied either; the closing tags
                     // are written by code.
-                    int stroka13 = Array.IndexOf(file_protokola, "<!-- stop1 -->");
-                    int stroka21 = Array.IndexOf(file_protokola, "<!-- stop2 -->");
-                    int stroka33 = Array.IndexOf(file_protokola, "<!-- stop3 -->");
+                    int stroka1 = Array.IndexOf(file_protokola, "<!-- stop1 -->");
+                    int stroka2 = Array.IndexOf(file_protokola, "<!-- stop2 -->");
+                    int stroka3 = Array.IndexOf(file_protokola, "<!-- stop3 -->");
                     //переписывание шапки с перемещением в ней текста
 
-                    for (int i = 0; i < stroka13; i++)
+                    for (int i = 0; i < stroka1; i++)
                     {
                         // The test is "> 0", not ">= 0", so a placeholder at the very start of a
                         // line is left as it is. A header line may hold several placeholders, and
@@ -254,7 +254,7 @@ namespace Isolator_2._0
                             }
 
 
-                            for (int i = stroka13 + 1; i < stroka21; i++)
+                            for (int i = stroka1 + 1; i < stroka2; i++)
                             {
 
                                 // The checks are chained with else if, so only the first
@@ -286,7 +286,7 @@ namespace Isolator_2._0
                             {
                                 case 0:
                                     {
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -298,7 +298,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -310,7 +310,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -325,7 +325,7 @@ namespace Isolator_2._0
                                     }
                                 case 1:
                                     {
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -337,7 +337,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -349,7 +349,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -360,7 +360,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -372,7 +372,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -383,7 +383,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -398,7 +398,7 @@ namespace Isolator_2._0
                                     }
                                 case 2:
                                     {
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -410,7 +410,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -422,7 +422,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -433,7 +433,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -445,7 +445,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -456,7 +456,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -468,7 +468,7 @@ namespace Isolator_2._0
                                             }
                                         }
 
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -479,7 +479,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -490,7 +490,7 @@ namespace Isolator_2._0
                                                 fr.WriteLine(file_protokola[i]);
                                             }
                                         }
-                                        for (int i = stroka21 + 1; i < stroka33; i++)
+                                        for (int i = stroka2 + 1; i < stroka3; i++)
                                         {
                                             if (file_protokola[i].IndexOf("[tip]") > 0)
                                             {
@@ -514,37 +514,37 @@ namespace Isolator_2._0
                             raz_shl[4] = Global1.raz_shlrb;
                             raz_shl[5] = Global1.raz_shlrc;
 
-                            int manimum_la = 0;
-                            int minimum_lb = 0;
-                            int minimum_lc = 0;
-                            int minimum = 0;
+                            int maximum_a = 0;
+                            int maximum_b = 0;
+                            int maximum_c = 0;
+                            int maximum = 0;
 
                             // Each of these three takes the larger of the left and right counts
                             // for its phase. Example: shl_la_2 and shl_ra_3 give 3 rows for phase
                             // A.
                             if (raz_shl[0] < raz_shl[3])
                             {
-                                manimum_la = raz_shl[3];
+                                maximum_a = raz_shl[3];
                             }
                             else
                             {
-                                manimum_la = raz_shl[0];
+                                maximum_a = raz_shl[0];
                             }
                             if (raz_shl[1] < raz_shl[4])
                             {
-                                minimum_lb = raz_shl[4];
+                                maximum_b = raz_shl[4];
                             }
                             else
                             {
-                                minimum_lb = raz_shl[1];
+                                maximum_b = raz_shl[1];
                             }
                             if (raz_shl[2] < raz_shl[5])
                             {
-                                minimum_lc = raz_shl[5];
+                                maximum_c = raz_shl[5];
                             }
                             else
                             {
-                                minimum_lc = raz_shl[2];
+                                maximum_c = raz_shl[2];
                             }
                             // The loop visits every phazi value from A to C in order, and the enum
                             // name goes into the row text through the concatenation below.
@@ -552,23 +552,23 @@ namespace Isolator_2._0
                             {
                                 if (phaz == phazi.A)
                                 {
-                                    minimum = manimum_la;
+                                    maximum = maximum_a;
                                 }
                                 if (phaz == phazi.B)
                                 {
-                                    minimum = minimum_lb;
+                                    maximum = maximum_b;
                                 }
                                 if (phaz == phazi.C)
                                 {
-                                    minimum = minimum_lc;
+                                    maximum = maximum_c;
                                 }
                                 // One row is written per pass up to the count. A count of 0 or
                                 // less writes no rows for that phase. Example: a count of 3 writes
                                 // "A" + names.ms20 + "1" through "3".
-                                for (int a = 1; a < minimum + 1; a++)//от 1 до наибольшего числа шлейфов
+                                for (int a = 1; a < maximum + 1; a++)//от 1 до наибольшего числа шлейфов
                                 {
 
-                                    for (int i = stroka21 + 1; i < stroka33; i++) //формирование точек измерений
+                                    for (int i = stroka2 + 1; i < stroka3; i++) //формирование точек измерений
                                     {
                                         if (file_protokola[i].IndexOf("[tip]") > 0)
                                         {
@@ -623,11 +623,11 @@ namespace Isolator_2._0
 
                     // This template uses only stop1 and stop2, and lines after stop2 are never
                     // copied.
-                    int stroka13 = Array.IndexOf(file_protokola, "<!-- stop1 -->");
-                    int stroka21 = Array.IndexOf(file_protokola, "<!-- stop2 -->");
+                    int stroka1 = Array.IndexOf(file_protokola, "<!-- stop1 -->");
+                    int stroka2 = Array.IndexOf(file_protokola, "<!-- stop2 -->");
                     //переписывание шапки с перемещением в ней текста
 
-                    for (int i = 0; i < stroka13; i++)
+                    for (int i = 0; i < stroka1; i++)
                     {
                         // [oru] is not replaced in this header.
                         if (file_protokola[i].IndexOf("[gorod]") > 0)
@@ -652,7 +652,7 @@ namespace Isolator_2._0
                             // [izol] set to the folder name. No .rinf file is read in this branch.
                             string name = sdir.Replace(Global1.mesto + @"\LogoBase\baza\" + Global1.gorod + @"\" + Global1.podst + @"\" + Global1.oru + @"\" + Global1.yach + @"\", "");
 
-                            for (int i = stroka13 + 1; i < stroka21; i++)
+                            for (int i = stroka1 + 1; i < stroka2; i++)
                             {
 
                                 if (file_protokola[i].IndexOf("[izol]") > 0)
