@@ -134,7 +134,7 @@ namespace Isolator_2._0
 
                 if (!Global1.sclad)
                 {
-                    int i21 = 0;
+                    int iPic = 0;
                     // Column 0 holds the signed temperature text and column 1 the date text from
                     // checkedListBox2, with one row per matching date folder.
                     string[,] date = new string[100, 2];
@@ -215,17 +215,17 @@ namespace Isolator_2._0
 
                                                 if (ostRe == "oc4")
                                                 {
-                                                    masPic[i21, 0] = sFile;
-                                                    masPic[i21, 1] = "oc4";
-                                                    masPic[i21, 2] = sPath.Replace(masRaz[i2] + @"\", "");
-                                                    i21++;
+                                                    masPic[iPic, 0] = sFile;
+                                                    masPic[iPic, 1] = "oc4";
+                                                    masPic[iPic, 2] = sPath.Replace(masRaz[i2] + @"\", "");
+                                                    iPic++;
                                                 }
                                                 if (ostRe == "oc2")
                                                 {
-                                                    masPic[i21, 0] = sFile;
-                                                    masPic[i21, 1] = "oc2";
-                                                    masPic[i21, 2] = sPath.Replace(masRaz[i2] + @"\", "");
-                                                    i21++;
+                                                    masPic[iPic, 0] = sFile;
+                                                    masPic[iPic, 1] = "oc2";
+                                                    masPic[iPic, 2] = sPath.Replace(masRaz[i2] + @"\", "");
+                                                    iPic++;
                                                 }
                                             }
                                         }
@@ -592,12 +592,12 @@ namespace Isolator_2._0
                             else
                             {
                                 //Запись информации о разъединителе
-                                string temp2 = (masPic[iA, 0].Remove(masPic[iA, 0].LastIndexOf("\\")));
+                                string rinfPath = (masPic[iA, 0].Remove(masPic[iA, 0].LastIndexOf("\\")));
                                 // The .rinf file lies inside the disconnector folder and carries
                                 // its name: <disconnector>\<disconnector>.rinf.
-                                temp2 = (temp2.Remove(temp2.LastIndexOf("\\")));
-                                temp2 = temp2 + @"\" + folderName + ".rinf";
-                                FileInfo info = new FileInfo(temp2);
+                                rinfPath = (rinfPath.Remove(rinfPath.LastIndexOf("\\")));
+                                rinfPath = rinfPath + @"\" + folderName + ".rinf";
+                                FileInfo info = new FileInfo(rinfPath);
                                 // If the file is missing, the Global1 values left by the previous
                                 // disconnector are used for this one.
                                 if (info.Exists)
@@ -886,10 +886,10 @@ namespace Isolator_2._0
                             {
                                 // Same .rinf reading as in the oc4 table. If the file is missing,
                                 // the previous disconnector's values stay.
-                                string temp2 = (masPic[iA, 0].Remove(masPic[iA, 0].LastIndexOf("\\")));
-                                temp2 = (temp2.Remove(temp2.LastIndexOf("\\")));
-                                temp2 = temp2 + @"\" + folderName + ".rinf";
-                                FileInfo info = new FileInfo(temp2);
+                                string rinfPath = (masPic[iA, 0].Remove(masPic[iA, 0].LastIndexOf("\\")));
+                                rinfPath = (rinfPath.Remove(rinfPath.LastIndexOf("\\")));
+                                rinfPath = rinfPath + @"\" + folderName + ".rinf";
+                                FileInfo info = new FileInfo(rinfPath);
                                 if (info.Exists)
                                 {
                                     using (StreamReader sr = info.OpenText())
@@ -1034,7 +1034,7 @@ namespace Isolator_2._0
                 {/////////// записи по складам
                     // For racks, collects one row per rack in masPi2 with the highest-priority
                     // type found, and temperature rows per date as for disconnectors.
-                    int i31 = 0;
+                    int iPi2 = 0;
                     string[,] date = new string[500, 2];
                     int idate = 0;
                     bool isOne = true;
@@ -1163,22 +1163,22 @@ namespace Isolator_2._0
 
                                             if (Z == true)
                                             {
-                                                masPi2[i31, 0] = masRaz[i2].Substring(masRaz[i2].LastIndexOf("\\"));
-                                                // The slot at i31 is still empty, so this test
+                                                masPi2[iPi2, 0] = masRaz[i2].Substring(masRaz[i2].LastIndexOf("\\"));
+                                                // The slot at iPi2 is still empty, so this test
                                                 // always passes and the first file's type and date
                                                 // are stored. The oc4 test that follows only repeats
                                                 // the same assignment.
-                                                if (masPi2[i31, 1] != "oc4" && masPi2[i31, 1] != "oc2")
+                                                if (masPi2[iPi2, 1] != "oc4" && masPi2[iPi2, 1] != "oc2")
                                                 {
-                                                    masPi2[i31, 1] = ost;
-                                                    masPi2[i31, 2] = datatime.ToShortDateString();
+                                                    masPi2[iPi2, 1] = ost;
+                                                    masPi2[iPi2, 2] = datatime.ToShortDateString();
                                                 }
                                                 if (ost == "oc4")
                                                 {
-                                                    masPi2[i31, 1] = ost;
-                                                    masPi2[i31, 2] = datatime.ToShortDateString();
+                                                    masPi2[iPi2, 1] = ost;
+                                                    masPi2[iPi2, 2] = datatime.ToShortDateString();
                                                 }
-                                                i31++;
+                                                iPi2++;
                                             }
                                         }
                                     }
@@ -1684,9 +1684,9 @@ namespace Isolator_2._0
                                                             }
 
                                                             int tRazint = 0;
-                                                            string temp11 = "";
-                                                            string temp12 = "";
-                                                            string temp13 = "";
+                                                            string phase = "";
+                                                            string support = "";
+                                                            string side = "";
 
                                                             tRazint = Convert.ToInt32(masPic[i, 2]);
 
@@ -1696,11 +1696,11 @@ namespace Isolator_2._0
                                                             // the right.
                                                             if (!((Global1.raz_oporn + 1) * 3 < tRazint))
                                                             {
-                                                                temp13 = Global1.raz_levstor;
+                                                                side = Global1.raz_levstor;
                                                             }
                                                             else
                                                             {
-                                                                temp13 = Global1.raz_pravstor;
+                                                                side = Global1.raz_pravstor;
                                                             }
 
                                                             // Let g = raz_oporn + 1. Channels up to g, and from
@@ -1714,7 +1714,7 @@ namespace Isolator_2._0
                                                                 ((Global1.raz_oporn + 1) * 3 < tRazint &&
                                                                  !(tRazint > ((Global1.raz_oporn + 1) * 4))))
                                                             {
-                                                                temp11 = names.ms33;
+                                                                phase = names.ms33;
                                                             }
                                                             else
                                                             {
@@ -1722,52 +1722,52 @@ namespace Isolator_2._0
                                                                     ((Global1.raz_oporn + 1) * 4 < tRazint &&
                                                                      !(tRazint > ((Global1.raz_oporn + 1) * 5))))
                                                                 {
-                                                                    temp11 = names.ms34;
+                                                                    phase = names.ms34;
                                                                 }
                                                                 else
                                                                 {
-                                                                    temp11 = names.ms35;
+                                                                    phase = names.ms35;
                                                                 }
                                                             }
                                                             int mRazint;
                                                             // The support label comes from (channel - 1) mod
                                                             // (raz_oporn + 1): 0, 1 and 2 give ms36, ms37 and
-                                                            // ms38, and other remainders leave temp12 empty.
+                                                            // ms38, and other remainders leave support empty.
                                                             // With raz_oporn = 2, id7 gives 6 mod 3 = 0, so
                                                             // ms36.
                                                             Math.DivRem(tRazint - 1, Global1.raz_oporn + 1, out mRazint);
                                                             if (mRazint == 0)
                                                             {
-                                                                temp12 = names.ms36;
+                                                                support = names.ms36;
                                                             }
                                                             if (mRazint == 1)
                                                             {
-                                                                temp12 = names.ms37;
+                                                                support = names.ms37;
                                                             }
                                                             if (mRazint == 2)
                                                             {
-                                                                temp12 = names.ms38;
+                                                                support = names.ms38;
                                                             }
-                                                            string temp15 = masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
-                                                            Global1.data = temp15.Substring(temp15.LastIndexOf("\\")).Replace(@"\", "");
-                                                            string path3;
+                                                            string dateFolder = masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
+                                                            Global1.data = dateFolder.Substring(dateFolder.LastIndexOf("\\")).Replace(@"\", "");
+                                                            string imageFolder;
                                                             // Pictures go to
                                                             // <mesto>\LogoBase\images\<disconnector>\<date
                                                             // folder>\<channel>.jpg. CreateDirectory does
                                                             // nothing if the folder already exists, and a rerun
                                                             // writes to the same names.
-                                                            path3 = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            imageFolder = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
-                                                            Directory.CreateDirectory(path3);
+                                                            Directory.CreateDirectory(imageFolder);
 
-                                                            string temp17 = masPic[i, 0];
-                                                            string download1 = string.Format("{0}\\{1}.jpg", path3, tRazint);
+                                                            string record = masPic[i, 0];
+                                                            string jpg = string.Format("{0}\\{1}.jpg", imageFolder, tRazint);
 
-                                                            // risovalka receives both paths by ref. download1 is
+                                                            // risovalka receives both paths by ref. jpg is
                                                             // read again below for the img tag, so any value
                                                             // risovalka leaves in it is what the report points
                                                             // to.
-                                                            risovalka(ref temp17, ref download1);
+                                                            risovalka(ref record, ref jpg);
 
                                                             string re = masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
                                                             re = re.Substring(re.LastIndexOf("oc"));
@@ -1799,9 +1799,6 @@ namespace Isolator_2._0
                                                             {
                                                                 re = "-";
                                                             }
-                                                            string temp16 = re;
-
-                                                            string tt3 = masPic[i, 1];
                                                             // Each picture gets its own table: a bold header
                                                             // row, a data row, and the picture row spanning all
                                                             // six columns.
@@ -1820,14 +1817,14 @@ namespace Isolator_2._0
                                                                 string.Format(
                                                                     "<td>{0}</td><td>{1}</td><td>{2}</td><td>{3}</td><td>{4}</td><td>{5}</td>",
                                                                     folderN,
-                                                                    temp13, temp11,
-                                                                    temp12, temp16, tt3));
+                                                                    side, phase,
+                                                                    support, re, masPic[i, 1]));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("<tr>");
 
                                                             op.WriteLine(string.Format(
                                                                 @"<td width=100% colspan=""6""> <img src=""file:///{0}"" width=585 height=195> </td>",
-                                                                download1));
+                                                                jpg));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("</table>");
                                                             op.WriteLine("<p>&nbsp;</p>");
@@ -1858,18 +1855,18 @@ namespace Isolator_2._0
                                                     {
                                                         if (masPic[i, 1] == dates[i1])
                                                         {
-                                                            string temp20 =
+                                                            string connectionName =
                                                                 masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
-                                                            temp20 = temp20.Remove(temp20.LastIndexOf("\\"));
+                                                            connectionName = connectionName.Remove(connectionName.LastIndexOf("\\"));
                                                             // имя разъединителя
-                                                            string temp31 = temp20;
-                                                            temp20 = temp20.Substring(temp20.LastIndexOf("\\") + 1);
+                                                            string rinfPath = connectionName;
+                                                            connectionName = connectionName.Substring(connectionName.LastIndexOf("\\") + 1);
 
-                                                            temp31 = string.Format("{0}\\{1}.rinf", temp31, temp20);
+                                                            rinfPath = string.Format("{0}\\{1}.rinf", rinfPath, connectionName);
 
-                                                            Global1.raz_nazvan = temp20;
+                                                            Global1.raz_nazvan = connectionName;
 
-                                                            System.IO.FileInfo info = new System.IO.FileInfo(temp31);
+                                                            System.IO.FileInfo info = new System.IO.FileInfo(rinfPath);
 
                                                             //информация о разъединителе
                                                             if (info.Exists)
@@ -1891,13 +1888,13 @@ namespace Isolator_2._0
                                                                     sr.Close();
                                                                 }
                                                             }
-                                                            string temp21 =
+                                                            string channel =
                                                                 masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
 
                                                             int tRazint = 0;
                                                             string realName = "";
-                                                            string temp11 = "";
-                                                            string temp13 = "";
+                                                            string phase = "";
+                                                            string side = "";
 
                                                             int[] masSH = new int[6];
                                                             masSH[0] = Global1.raz_shlla;
@@ -1924,9 +1921,9 @@ namespace Isolator_2._0
                                                             // A second reading of the shunt number, from after
                                                             // the last "shl" up to the next underscore. Rows
                                                             // only reach here after column 2 has matched j.
-                                                            temp21 = temp21.Substring(temp21.LastIndexOf("shl") + 3);
-                                                            temp21 = temp21.Remove(temp21.IndexOf("_"));
-                                                            tRazint = Convert.ToInt32(temp21);
+                                                            channel = channel.Substring(channel.LastIndexOf("shl") + 3);
+                                                            channel = channel.Remove(channel.IndexOf("_"));
+                                                            tRazint = Convert.ToInt32(channel);
 
                                                             // Shunt channels use 3 * x as the side boundary,
                                                             // where x is the largest of this disconnector's six
@@ -1934,11 +1931,11 @@ namespace Isolator_2._0
                                                             // left side name.
                                                             if (x * 3 >= tRazint)
                                                             {
-                                                                temp13 = Global1.raz_levstor;
+                                                                side = Global1.raz_levstor;
                                                             }
                                                             else
                                                             {
-                                                                temp13 = Global1.raz_pravstor;
+                                                                side = Global1.raz_pravstor;
                                                             }
 
                                                             // The phase label uses the same bands as for id
@@ -1947,18 +1944,18 @@ namespace Isolator_2._0
                                                             if (tRazint <= x * 1 ||
                                                                 (x * 3 < tRazint && !(tRazint > x * 4)))
                                                             {
-                                                                temp11 = names.ms33;
+                                                                phase = names.ms33;
                                                             }
                                                             else
                                                             {
                                                                 if (tRazint <= x * 2 ||
                                                                     (x * 4 < tRazint && !(tRazint > x * 5)))
                                                                 {
-                                                                    temp11 = names.ms34;
+                                                                    phase = names.ms34;
                                                                 }
                                                                 else
                                                                 {
-                                                                    temp11 = names.ms35;
+                                                                    phase = names.ms35;
                                                                 }
                                                             }
                                                             int mRazint;
@@ -1966,53 +1963,49 @@ namespace Isolator_2._0
                                                             // With x = 4, shl6 gives 5 mod 4 + 1 = 2, so the
                                                             // cell reads ms40 followed by " 2".
                                                             Math.DivRem(tRazint - 1, x, out mRazint);
-                                                            string realName2 = names.ms40;
-                                                            string realName3 = " ";
-                                                            realName = realName2 + realName3 + (mRazint + 1).ToString();
+                                                            realName = names.ms40 + " " + (mRazint + 1).ToString();
 
-                                                            string temp18 =
+                                                            string dateFolder =
                                                                 masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
-                                                            Global1.data = temp18.Substring(temp18.LastIndexOf("\\")).Replace(@"\", "");
+                                                            Global1.data = dateFolder.Substring(dateFolder.LastIndexOf("\\")).Replace(@"\", "");
 
                                                             // Shunt pictures go to images_sh instead of images,
                                                             // so an id channel and a shl channel with the same
                                                             // number do not overwrite each other's picture.
-                                                            string path3 = string.Format("{0}\\LogoBase\\images_sh\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            string imageFolder = string.Format("{0}\\LogoBase\\images_sh\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
-                                                            Directory.CreateDirectory(path3);
+                                                            Directory.CreateDirectory(imageFolder);
 
-                                                            string temp17 = masPic[i, 0];
-                                                            string download1 = string.Format("{0}\\{1}.jpg", path3, tRazint);
-                                                            risovalka(ref temp17, ref download1);
+                                                            string record = masPic[i, 0];
+                                                            string jpg = string.Format("{0}\\{1}.jpg", imageFolder, tRazint);
+                                                            risovalka(ref record, ref jpg);
 
-                                                            string oc4ss = masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
-                                                            oc4ss = oc4ss.Substring(oc4ss.LastIndexOf("oc"));
+                                                            string grade = masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
+                                                            grade = grade.Substring(grade.LastIndexOf("oc"));
 
-                                                            oc4ss = oc4ss.Remove(3);
-                                                            oc4ss = oc4ss.Replace("oc", "");
+                                                            grade = grade.Remove(3);
+                                                            grade = grade.Replace("oc", "");
 
-                                                            if (oc4ss == "0")
+                                                            if (grade == "0")
                                                             {
-                                                                oc4ss = names.ms7;
+                                                                grade = names.ms7;
                                                             }
-                                                            if (oc4ss == "1")
+                                                            if (grade == "1")
                                                             {
-                                                                oc4ss = "&nbsp;";
+                                                                grade = "&nbsp;";
                                                             }
-                                                            if (oc4ss == "2")
+                                                            if (grade == "2")
                                                             {
-                                                                oc4ss = "*";
+                                                                grade = "*";
                                                             }
-                                                            if (oc4ss == "3")
+                                                            if (grade == "3")
                                                             {
-                                                                oc4ss = "+";
+                                                                grade = "+";
                                                             }
-                                                            if (oc4ss == "4")
+                                                            if (grade == "4")
                                                             {
-                                                                oc4ss = "-";
+                                                                grade = "-";
                                                             }
-                                                            string temp16 = oc4ss;
-                                                            string temp14 = masPic[i, 1];
 
                                                             op.WriteLine("<table border=\"1\">");
                                                             op.WriteLine("<tr>");
@@ -2028,13 +2021,13 @@ namespace Isolator_2._0
                                                             op.WriteLine(
                                                                 string.Format(
                                                                     "<td>{0}</td><td>{1}</td><td>{2}</td><td>{3}</td><td>{4}</td><td>{5}</td>",
-                                                                    temp20, temp13, temp11, realName, temp16, temp14));
+                                                                    connectionName, side, phase, realName, grade, masPic[i, 1]));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("<tr>");
 
                                                             op.WriteLine(string.Format(
                                                                 "<td width=100% colspan=\"6\"> <img src=\"file:///{0}\" width=585 height=195> </td>",
-                                                                download1));
+                                                                jpg));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("</table>");
                                                             op.WriteLine("<p>&nbsp;</p>");
@@ -2236,71 +2229,69 @@ namespace Isolator_2._0
                                                 {
                                                     if (masPic[i, 1] == dates[i1])
                                                     {
-                                                        string temp2 =
+                                                        string rackName =
                                                             masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
-                                                        temp2 = temp2.Remove(temp2.LastIndexOf("\\"));
-                                                        temp2 = temp2.Substring(temp2.LastIndexOf("\\") + 1);
+                                                        rackName = rackName.Remove(rackName.LastIndexOf("\\"));
+                                                        rackName = rackName.Substring(rackName.LastIndexOf("\\") + 1);
 
                                                         // For racks, raz_nazvan is the rack folder name, and
                                                         // it is split at the first space below.
-                                                        Global1.raz_nazvan = temp2;
+                                                        Global1.raz_nazvan = rackName;
 
-                                                        string temp3 =
+                                                        string channel =
                                                             masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
 
                                                         int tArtint = 0;
                                                         string nameHead = "";
                                                         string nameTail = "";
-                                                        string temp16 = "";
-                                                        string temp17 = "";
-                                                        string download1 = "";
+                                                        string record = "";
+                                                        string jpg = "";
                                                         string placeNum = "";
                                                         string sideName = "";
-                                                        if (temp3.LastIndexOf("scl") > -1)
+                                                        if (channel.LastIndexOf("scl") > -1)
                                                         {
                                                             // The channel number is read from after the last
                                                             // "scl" up to the next underscore.
-                                                            temp3 = temp3.Substring(temp3.LastIndexOf("scl") + 3);
-                                                            temp3 = temp3.Remove(temp3.IndexOf("_"));
-                                                            tArtint = Convert.ToInt32(temp3);
+                                                            channel = channel.Substring(channel.LastIndexOf("scl") + 3);
+                                                            channel = channel.Remove(channel.IndexOf("_"));
+                                                            tArtint = Convert.ToInt32(channel);
 
-                                                            string temp11 = masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
-                                                            Global1.data = temp11.Substring(temp11.LastIndexOf("\\")).Replace("\\", "");
-                                                            string path3;
-                                                            path3 = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
+                                                            string dateFolder = masPic[i, 0].Remove(masPic[i, 0].LastIndexOf("\\"));
+                                                            Global1.data = dateFolder.Substring(dateFolder.LastIndexOf("\\")).Replace("\\", "");
+                                                            string imageFolder;
+                                                            imageFolder = string.Format("{0}\\LogoBase\\images\\{1}\\{2}", Global1.mesto, Global1.raz_nazvan, Global1.data);
 
-                                                            Directory.CreateDirectory(path3);
+                                                            Directory.CreateDirectory(imageFolder);
 
-                                                            temp17 = masPic[i, 0];
-                                                            download1 = string.Format("{0}\\{1}.jpg", path3, tArtint);
-                                                            risovalka(ref temp17, ref download1);
+                                                            record = masPic[i, 0];
+                                                            jpg = string.Format("{0}\\{1}.jpg", imageFolder, tArtint);
+                                                            risovalka(ref record, ref jpg);
 
-                                                            string oc4ss = masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
-                                                            oc4ss = oc4ss.Substring(oc4ss.LastIndexOf("oc"));
-                                                            oc4ss = oc4ss.Remove(3);
-                                                            oc4ss = oc4ss.Replace("oc", "");
+                                                            string grade = masPic[i, 0].Substring(masPic[i, 0].LastIndexOf("\\") + 1);
+                                                            grade = grade.Substring(grade.LastIndexOf("oc"));
+                                                            grade = grade.Remove(3);
+                                                            grade = grade.Replace("oc", "");
 
-                                                            if (oc4ss == "0")
+                                                            if (grade == "0")
                                                             {
-                                                                oc4ss = names.ms7;
+                                                                grade = names.ms7;
                                                             }
-                                                            if (oc4ss == "1")
+                                                            if (grade == "1")
                                                             {
-                                                                oc4ss = "&nbsp;";
+                                                                grade = "&nbsp;";
                                                             }
-                                                            if (oc4ss == "2")
+                                                            if (grade == "2")
                                                             {
-                                                                oc4ss = "*";
+                                                                grade = "*";
                                                             }
-                                                            if (oc4ss == "3")
+                                                            if (grade == "3")
                                                             {
-                                                                oc4ss = "+";
+                                                                grade = "+";
                                                             }
-                                                            if (oc4ss == "4")
+                                                            if (grade == "4")
                                                             {
-                                                                oc4ss = "-";
+                                                                grade = "-";
                                                             }
-                                                            temp16 = oc4ss;
                                                             // The rack folder name must contain a space. The
                                                             // text before the first space goes in the first cell
                                                             // and the rest in the second. Without a space,
@@ -2407,8 +2398,6 @@ namespace Isolator_2._0
                                                                 }
                                                                 sideName = names.ms89;
                                                             }
-                                                            string temp14 = masPic[i, 1];
-
                                                             op.WriteLine("<table border=\"1\">");
                                                             op.WriteLine("<tr>");
 
@@ -2428,13 +2417,13 @@ namespace Isolator_2._0
                                                                     nameHead,
                                                                     nameTail,
                                                                     sideName + " " + names.ms48 + placeNum + " " + levelName,
-                                                                    temp16,
-                                                                    temp14));
+                                                                    grade,
+                                                                    masPic[i, 1]));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("<tr>");
 
                                                             op.WriteLine(string.Format("<td width=100% colspan=\"5\"> <img src=\"file:///{0}\" width=585 height=195> </td>",
-                                                                download1));
+                                                                jpg));
                                                             op.WriteLine("</tr>");
                                                             op.WriteLine("</table>");
                                                             op.WriteLine("<p>&nbsp;</p>");
@@ -2458,14 +2447,14 @@ namespace Isolator_2._0
 
                 // The report file is UTF-8, and the browser document is given the same encoding
                 // before navigation.
-                string URL = "UTF-8";
+                string encoding = "UTF-8";
                 webBrowser1.DocumentText = "";
-                if (webBrowser1.Document != null) webBrowser1.Document.Encoding = URL;
+                if (webBrowser1.Document != null) webBrowser1.Document.Encoding = encoding;
                 // The same name as the file written above, built again from the current short
                 // date. The buttons below are enabled only when that file exists.
                 string grn = "file:///" + Global1.mesto + @"\LogoBase" + @"\Report_" + Global1.podst + "_" + Global1.oru + "_" + DateTime.Now.ToShortDateString() + ".html";
-                string grn3 = Global1.mesto + @"\LogoBase" + @"\Report_" + Global1.podst + "_" + Global1.oru + "_" + DateTime.Now.ToShortDateString() + ".html";
-                if (File.Exists(grn3))
+                string reportFile = Global1.mesto + @"\LogoBase" + @"\Report_" + Global1.podst + "_" + Global1.oru + "_" + DateTime.Now.ToShortDateString() + ".html";
+                if (File.Exists(reportFile))
                 {
                     webBrowser1.Navigate(grn);
                     button16.Enabled = true;
