@@ -33,12 +33,12 @@ namespace Isolator_2._0
                             bool pust = false;
                             // Every subfolder holding a matching file is parsed as a date, so
                             // these folders must all follow the dd_mm_yyyy naming.
-                            string[] dirs3 = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
-                            foreach (string ot in dirs3)
+                            string[] dirs = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
+                            foreach (string ot in dirs)
                             {
-                                string[] dirs = Directory.GetFiles(ot);
+                                string[] files = Directory.GetFiles(ot);
 
-                                foreach (string file in dirs)
+                                foreach (string file in files)
                                 {
                                     int my_id;
                                     // Storage numbering for the top two rows: column x holds
@@ -195,12 +195,12 @@ namespace Isolator_2._0
                             DateTime date = DateTime.MinValue;
                             string filename = " ";
                             bool pust = false;
-                            string[] dirs3 = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
-                            foreach (string ot in dirs3)
+                            string[] dirs = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
+                            foreach (string ot in dirs)
                             {
-                                string[] dirs = Directory.GetFiles(ot);
+                                string[] files = Directory.GetFiles(ot);
 
-                                foreach (string file in dirs)
+                                foreach (string file in files)
                                 {
                                     int my_id;
                                     // y runs over 8 and 9 so that this formula gives 2x+9 and
@@ -325,12 +325,12 @@ namespace Isolator_2._0
                             bool pust = false;
                             // The whole dated folder tree is listed again for every cell, so the
                             // work grows as cells times files.
-                            string[] dirs3 = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
-                            foreach (string ot in dirs3)
+                            string[] dirs = Directory.GetDirectories(Global1.mesto + "\\LogoBase\\baza" + "\\" + Global1.gorod + "\\" + Global1.podst + "\\" + Global1.oru + "\\" + Global1.yach + "\\" + Global1.raz_nazvan, "*");
+                            foreach (string ot in dirs)
                             {
-                                string[] dirs = Directory.GetFiles(ot);
+                                string[] files = Directory.GetFiles(ot);
 
-                                foreach (string file in dirs)
+                                foreach (string file in files)
                                 {
                                     int my_id;
                                     // Elements are numbered down each column first. With 6 rows,
