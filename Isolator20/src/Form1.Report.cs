@@ -357,11 +357,11 @@ namespace Isolator_2._0
                         // two characters.
                         if (masPic[iA, 0] != null)
                         {
-                            int Yes = 0;
+                            int Year = 0;
                             int Mon = 0;
                             int day = 0;
 
-                            Yes = Convert.ToInt32(masPic[iA, 2].Substring(masPic[iA, 2].LastIndexOf("_") + 1));
+                            Year = Convert.ToInt32(masPic[iA, 2].Substring(masPic[iA, 2].LastIndexOf("_") + 1));
                             Mon = Convert.ToInt32(masPic[iA, 2].Substring(masPic[iA, 2].IndexOf("_") + 1, 2));
                             day = Convert.ToInt32(masPic[iA, 2].Substring(0, 2));
                             DateTime dateTM;
@@ -371,7 +371,7 @@ namespace Isolator_2._0
                             // throw FormatException out of the handler.
                             try
                             {
-                                dateTM = new DateTime(Yes, Mon, day);
+                                dateTM = new DateTime(Year, Mon, day);
                             }
                             catch (ArgumentOutOfRangeException)
                             {
@@ -387,16 +387,16 @@ namespace Isolator_2._0
                             {
                                 if (masPic[k, 0] != null && masPic[k, 0].StartsWith(s1Raz + masPic[k, 2] + "\\") && masPic[k, 0].Substring(masPic[k, 0].LastIndexOf("\\")).Split('_')[1] == s1Name && k != iA)
                                 {
-                                    Yes = 0;
+                                    Year = 0;
                                     Mon = 0;
                                     day = 0;
-                                    Yes = Convert.ToInt32(masPic[k, 2].Substring(masPic[k, 2].LastIndexOf("_") + 1));
+                                    Year = Convert.ToInt32(masPic[k, 2].Substring(masPic[k, 2].LastIndexOf("_") + 1));
                                     Mon = Convert.ToInt32(masPic[k, 2].Substring(masPic[k, 2].IndexOf("_") + 1, 2));
                                     day = Convert.ToInt32(masPic[k, 2].Substring(0, 2));
                                     DateTime dateTM2;
                                     try
                                     {
-                                        dateTM2 = new DateTime(Yes, Mon, day);
+                                        dateTM2 = new DateTime(Year, Mon, day);
                                     }
                                     catch (ArgumentOutOfRangeException)
                                     {
