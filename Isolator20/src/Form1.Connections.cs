@@ -398,11 +398,11 @@ namespace Isolator_2._0
                                     colph = Color.Red;
                                 }
 
-                                int O = 0;
+                                int rest = 0;
                                 // Only the remainder is used; the quotient DivRem returns is
                                 // dropped.
-                                Math.DivRem(i + 3 * j, maxshl, out O);
-                                dataGridView1.Rows[i + 3 * j].HeaderCell.Value = string.Format("{0}{1} {2}", nameph, names.ms20, (O + 1));
+                                Math.DivRem(i + 3 * j, maxshl, out rest);
+                                dataGridView1.Rows[i + 3 * j].HeaderCell.Value = string.Format("{0}{1} {2}", nameph, names.ms20, (rest + 1));
                                 //дорисовка имени первого столбца слева направо
                                 dataGridView1.Rows[i + 3 * j].HeaderCell.Style.BackColor = colph;
                             }
